@@ -1,0 +1,30 @@
+[System.Serializable()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.ecma-international.org/standards/ecma-323/csta/ed4")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.ecma-international.org/standards/ecma-323/csta/ed4", IsNullable=false)]
+public partial class CallBackMessage {
+    
+    private ConnectionID callbackMessageConnectionField;
+    
+    private CSTACommonArguments extensionsField;
+    
+    public ConnectionID callbackMessageConnection {
+        get {
+            return this.callbackMessageConnectionField;
+        }
+        set {
+            this.callbackMessageConnectionField = value;
+        }
+    }
+    
+    public CSTACommonArguments extensions {
+        get {
+            return this.extensionsField;
+        }
+        set {
+            this.extensionsField = value;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml;
+
+namespace OneXAdapterSample
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.ecma-international.org/standards/ecma-323/csta/ed4")]
+    [System.Xml.Serialization.XmlRootAttribute("GetCSTAFeaturesResponse", Namespace = "http://www.ecma-international.org/standards/ecma-323/csta/ed4", IsNullable = false)]
+    public partial class GetCSTAFeaturesResponse
+    {
+
+        private GetCSTAFeaturesResponseSupportedServices supportedServicesField;
+
+        private GetCSTAFeaturesResponseSupportedEvents supportedEventsField;
+
+        private CSTACommonArguments extensionsField;
+
+        /// <remarks/>
+        public GetCSTAFeaturesResponseSupportedServices supportedServices
+        {
+            get
+            {
+                return this.supportedServicesField;
+            }
+            set
+            {
+                this.supportedServicesField = value;
+            }
+        }
+
+        /// <remarks/>
+        public GetCSTAFeaturesResponseSupportedEvents supportedEvents
+        {
+            get
+            {
+                return this.supportedEventsField;
+            }
+            set
+            {
+                this.supportedEventsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public CSTACommonArguments extensions
+        {
+            get
+            {
+                return this.extensionsField;
+            }
+            set
+            {
+                this.extensionsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace globalStandard.ws.scs.ecma_international.standards.ecma_323.csta.wsdl.ed4 {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.ComponentModel;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.ecma-international.org/standards/ecma-323/csta/ed4")]
+    public partial class DeviceMediaInfoListDeviceMediaInfo {
+        
+        private string mediaStreamIDField;
+        
+        private ConnectionInformation connectionInformationField;
+        
+        public string mediaStreamID {
+            get {
+                return this.mediaStreamIDField;
+            }
+            set {
+                this.mediaStreamIDField = value;
+            }
+        }
+        
+        public ConnectionInformation connectionInformation {
+            get {
+                return this.connectionInformationField;
+            }
+            set {
+                this.connectionInformationField = value;
+            }
+        }
+    }
+}

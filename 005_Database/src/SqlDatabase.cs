@@ -11,7 +11,7 @@ namespace Database
 			UP,
 			Down
 		}
-		private Loglib.LogWriter logWriter = new Loglib.LogWriter();
+		private Loglib.LogWriter.Log logWriter = new Loglib.LogWriter.Log();
 		private static Exception m_LastException;
 		private static readonly object m_SyncRoot = new object();
 		public static SqlDataReader GetDataReader(string strSql, string cnString, params SqlParameter[] cmdParms)

@@ -139,11 +139,11 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int RecordLogID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_recordlog");
+            strSql.Append("select count(RecordLogID) from d_recordlog");
             strSql.Append(" where ");
             strSql.Append(" RecordLogID = ?RecordLogID  ");
             MySqlParameter[] parameters = {
-					new MySqlParameter("@RecordLogID", MySqlDbType.Int32)			};
+					new MySqlParameter("?RecordLogID", MySqlDbType.Int32)			};
             parameters[0].Value = RecordLogID;
 
             object obj = MySqlExecuter.ExecuteScalar(CnString, strSql.ToString(), parameters);

@@ -5,7 +5,6 @@ using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.DataAccess.DALFactory;
 using TELSALIA.LogLib;
-using NPinyin;
 
 namespace TELSALIA.BillCommon.BusinessLogic.BLL
 {

@@ -1260,9 +1260,9 @@ namespace HotelManagement
 
         private void client_exceptionEvent(Exception ex)
         {
-            GS.LogLib.LogWriter.Log.Error("TCP Client出现异常");
-            GS.LogLib.LogWriter.Log.Error(ex.Message);
-            GS.LogLib.LogWriter.Log.Error(ex, new StackTrace(ex));
+            TELSALIA.LogLib.LogWriter.Log.Error("TCP Client出现异常");
+            TELSALIA.LogLib.LogWriter.Log.Error(ex.Message);
+            TELSALIA.LogLib.LogWriter.Log.Error(ex, new StackTrace(ex));
             // Subscribers get the fixed string "discon" on a client exception as well as on a
             // disconnect.
             if (this.ReceiveEvent != null)
@@ -1273,12 +1273,12 @@ namespace HotelManagement
 
         private void client_ConnectEvent(string command)
         {
-            GS.LogLib.LogWriter.Log.Error("TCP Client连接正常:" + command);
+            TELSALIA.LogLib.LogWriter.Log.Error("TCP Client连接正常:" + command);
         }
 
         private void client_DisconnectEvent(string command)
         {
-            GS.LogLib.LogWriter.Log.Error("TCP Client断开连接:" + command);
+            TELSALIA.LogLib.LogWriter.Log.Error("TCP Client断开连接:" + command);
             if (this.ReceiveEvent != null)
             {
                 this.ReceiveEvent("discon");

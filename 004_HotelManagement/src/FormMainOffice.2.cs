@@ -10,7 +10,6 @@ using TELSALIA.BillCommon.Models.DataModel;
 using HotelManagement.Common;
 using TELSALIA.BillCommon.Models.CustomModel;
 using System.Collections.Generic;
-using System.Speech.Synthesis;
 
 namespace HotelManagement
 {
@@ -179,11 +178,11 @@ namespace HotelManagement
                         // The runtime rethrows ThreadAbortException when this catch block ends, so
                         // logging it here does not keep the polling loop alive. Any other
                         // exception is logged and the next pass starts one second later.
-                        GS.LogLib.LogWriter.Log.Error("查询华为实时状态出错(这是一个正常错)-----" + tex.Message);
+                        TELSALIA.LogLib.LogWriter.Log.Error("查询华为实时状态出错(这是一个正常错)-----" + tex.Message);
                     }
                     catch (Exception ex)
                     {
-                        GS.LogLib.LogWriter.Log.Error("查询华为实时状态出错：" + ex.Message);
+                        TELSALIA.LogLib.LogWriter.Log.Error("查询华为实时状态出错：" + ex.Message);
 
                     }
                 }//end  while true
@@ -397,7 +396,7 @@ namespace HotelManagement
         {
 
             this.tvDepartment.SelectedNode = this.NodeC;
-            GS.LogLib.LogWriter.Log.Error("SelectedNode2");
+            TELSALIA.LogLib.LogWriter.Log.Error("SelectedNode2");
         }
         /// <summary>
         /// 监控当中，选中一个节点时查询

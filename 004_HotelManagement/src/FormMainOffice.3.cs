@@ -6,25 +6,17 @@ using System.Text;
 using System.Windows.Forms;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.CustomModel;
-using System.Media;
 using System.Net;
 using System.Net.Sockets;
-using GS.LogLib.LogWriter;
 using System.Threading;
-using HotelManagement.ModbusPDU;
 using System.Diagnostics;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
-using GS.MyPhone.ModbusPDU;
-using System.Speech.Synthesis;
 using System.Runtime.InteropServices;
-using AxWMPLib;
 using System.Linq;
 using NPinyin;
-using GS.MyPhone.Models.DataModel;
 using HotelManagement.Common;
-using GS.LogLib;
-using Newtonsoft.Json;
+using TELSALIA.LogLib;
 using System.IO;
 
 

@@ -8,21 +8,17 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using AVCTICSDKNew;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.Models.DataModel;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using HotelManagement.Common;
 using NPinyin;
-using Newtonsoft.Json;
 using TcpBaseClient;
-using WMPLib;
 
 namespace HotelManagement
 {
@@ -274,7 +270,9 @@ namespace HotelManagement
                         LogWriter.Log.Error("接收到排队号码：" + callNumber + "；当前状态：置闲");
                         SetPhoneState(callNumber, "", "排队", "来电排队");
 
-                        if (GetForegroundWindow() != this.Handle && GetForegroundWindow() != _formSearch.Handle && GetForegroundWindow() != _formCtrlF.Handle)
+                        IntPtr foreground;
+                        try { foreground = GetForegroundWindow(); } catch (DllNotFoundException) { foreground = Form.ActiveForm != null ? Form.ActiveForm.Handle : IntPtr.Zero; }
+                        if (foreground != this.Handle && foreground != _formSearch.Handle && foreground != _formCtrlF.Handle)
                         //如果弹窗的触发不是程序中的话
                         {
                             button1.Invoke(new EventHandler(delegate
@@ -581,11 +579,19 @@ namespace HotelManagement
         /// </summary>
         private void FormPopupsIN_evFromShow(string obj)
         {
-            if (this.WindowState == FormWindowState.Minimized)
+            try
             {
-                ShowWindow(this.Handle, 9);
+                if (this.WindowState == FormWindowState.Minimized)
+                {
+                    ShowWindow(this.Handle, 9);
+                }
+                SetForegroundWindow(this.Handle);
             }
-            SetForegroundWindow(this.Handle);
+            catch (DllNotFoundException)
+            {
+                this.WindowState = FormWindowState.Normal;
+                this.Activate();
+            }
         }
 
         /// <summary>
@@ -716,10 +722,15 @@ namespace HotelManagement
                     Process[] p = Process.GetProcesses();
                     foreach (Process pro in p)
                     {
-                        if (pro.ProcessName.ToLower().Contains("hotelmanagement"))
+                        try
                         {
-                            pro.Kill();
+                            if (pro.ProcessName.ToLower().Contains("hotelmanagement"))
+                            {
+                                pro.Kill();
+                            }
                         }
+                        catch (InvalidOperationException) { }
+                        catch (Win32Exception) { }
                     }
 
                 }

@@ -1,7 +1,7 @@
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using HotelManagement.Properties;
 using System;
 using System.Collections.Generic;

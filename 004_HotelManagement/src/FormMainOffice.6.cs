@@ -2,25 +2,18 @@ using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.Models.DataModel;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using HotelManagement.Properties;
-using HotelManagement.Util.SinglePhone;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using TapiInterface;
-using TcpCommunication.ClientSocket;
 
-using WindowsMediaLib;
-using 住客记录查询;
 namespace HotelManagement
 {
     /// <summary>

@@ -2,7 +2,7 @@ using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.Models.DataModel;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using HotelManagement.Common;
 using System;
 using System.Collections.Generic;

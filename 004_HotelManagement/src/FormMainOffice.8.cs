@@ -5,14 +5,12 @@ using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
 using NPinyin;
-using System.Speech.Synthesis;
 using System.Threading;
-using Newtonsoft.Json;
 using TapiInterface;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.Models.CustomModel;
-using GS.LogLib;
+using TELSALIA.LogLib;
 
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 

@@ -4,18 +4,15 @@ namespace HotelManagement
     using TELSALIA.BillCommon.BusinessLogic.Common;
     using TELSALIA.BillCommon.Models.CustomModel;
     using TELSALIA.BillCommon.Models.DataModel;
-    using GS.LogLib;
-    using Log;
+    using TELSALIA.LogLib;
     using NPinyin;
     using System.Collections.Generic;
     using System.Data;
     using System.Net.Sockets;
     using System.Security;
     using System.Security.Cryptography;
-    using System.Speech.Synthesis;
     using System.Windows.Forms;
     using TapiInterface;
-    using Newtonsoft.Json;
     using TcpBaseClient;
     public partial class FormMainOffice : Form
     {

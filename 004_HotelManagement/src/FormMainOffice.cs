@@ -11,7 +11,6 @@ using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.CustomModel;
 using System.Threading;
-using Newtonsoft.Json;
 
 namespace HotelManagement  
 {

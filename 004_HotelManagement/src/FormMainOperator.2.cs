@@ -414,11 +414,11 @@ namespace HotelManagement
                     }
                     catch (ThreadAbortException ete)
                     {
-                        GS.LogLib.LogWriter.Log.Error("查询华为实时状态出错(这是一个正常错)-----" + ete.Message);
+                        TELSALIA.LogLib.LogWriter.Log.Error("查询华为实时状态出错(这是一个正常错)-----" + ete.Message);
                     }
                     catch (Exception e)
                     {
-                        GS.LogLib.LogWriter.Log.Error("查询华为实时状态出错：" + e.Message);
+                        TELSALIA.LogLib.LogWriter.Log.Error("查询华为实时状态出错：" + e.Message);
                     }
                 }
             }

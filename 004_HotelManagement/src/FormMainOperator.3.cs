@@ -17,10 +17,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 using NPinyin;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Microsoft.Win32;
 namespace HotelManagement
 {
@@ -722,11 +719,11 @@ namespace HotelManagement
             MobilareaManager _MobilareaManager = new MobilareaManager();
             _MobilareaManager.GetMobileDic();
 
-            GS.LogLib.LogWriter.Log.Error("手机信息库正常");
+            TELSALIA.LogLib.LogWriter.Log.Error("手机信息库正常");
 
             TelephoneareaManager _TelephoneareaManager = new TelephoneareaManager();
             _TelephoneareaManager.GetTelphoneDic();
-            GS.LogLib.LogWriter.Log.Error("固话信息库正常");
+            TELSALIA.LogLib.LogWriter.Log.Error("固话信息库正常");
             CallrecordManager bll = new CallrecordManager();
             #endregion
         }

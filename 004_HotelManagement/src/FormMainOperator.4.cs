@@ -1,19 +1,12 @@
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
-using TELSALIA.BillCommon.BusinessLogic.Extended;
 using TELSALIA.BillCommon.Models.DataModel;
-using GS.Common.CommonForm;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using GSControls;
-using HotelManagement_BLL;
-using HotelManagement_CustomModel;
-using HotelManagement_DAL;
-using HotelManagement_Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -24,7 +17,6 @@ using System.Timers;
 using System.Windows.Forms;
 using TapiInterface;
 using TcpBaseClient;
-using WMPLib;
 
 namespace HotelManagement
 {
@@ -74,7 +66,9 @@ namespace HotelManagement
                         SetPhoneState(callNumber, "", "排队", "来电排队");
                         // The queued-call popup appears only when the console is not already the
                         // foreground window.
-                        if (GetForegroundWindow() != this.Handle)
+                        IntPtr foreground;
+                        try { foreground = GetForegroundWindow(); } catch (DllNotFoundException) { foreground = Form.ActiveForm != null ? Form.ActiveForm.Handle : IntPtr.Zero; }
+                        if (foreground != this.Handle)
                         {
                             button1.Invoke((EventHandler)delegate
                                 {
@@ -332,11 +326,19 @@ namespace HotelManagement
         /// </summary>
         void FormPopupsIN_evFromShow(string obj)
         {
-            if (this.WindowState == FormWindowState.Minimized)
+            try
             {
-                ShowWindow(this.Handle,9);
+                if (this.WindowState == FormWindowState.Minimized)
+                {
+                    ShowWindow(this.Handle,9);
+                }
+                SetForegroundWindow(this.Handle);
             }
-            SetForegroundWindow(this.Handle);
+            catch (DllNotFoundException)
+            {
+                this.WindowState = FormWindowState.Normal;
+                this.Activate();
+            }
         }
 
         void HangupPhone(string number)
@@ -446,10 +448,15 @@ namespace HotelManagement
                     Process[] ps = Process.GetProcesses();
                     foreach (Process p in ps)
                     {
-                        if (p.ProcessName.ToLower().Contains("hotelmanagement"))
+                        try
                         {
-                            p.Kill();
+                            if (p.ProcessName.ToLower().Contains("hotelmanagement"))
+                            {
+                                p.Kill();
+                            }
                         }
+                        catch (InvalidOperationException) { }
+                        catch (System.ComponentModel.Win32Exception) { }
                     }
                 }
                 else

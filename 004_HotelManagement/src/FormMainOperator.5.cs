@@ -125,7 +125,7 @@ namespace HotelManagement
                         }
                         catch (Exception ex)
                         {
-                            GS.LogLib.LogWriter.Log.Error("修改挂断电话operatorCallRecord出错：" + ex.Message);
+                            TELSALIA.LogLib.LogWriter.Log.Error("修改挂断电话operatorCallRecord出错：" + ex.Message);
                         }
                     }
                 }
@@ -220,7 +220,7 @@ namespace HotelManagement
                     }
                     catch (Exception ex)
                     {
-                        GS.LogLib.LogWriter.Log.Error("修改已建立通话operatorCallRecord出错：" + ex.Message);
+                        TELSALIA.LogLib.LogWriter.Log.Error("修改已建立通话operatorCallRecord出错：" + ex.Message);
                     }
                 }
                 else if (strValue.Contains("未接来电"))
@@ -288,7 +288,7 @@ namespace HotelManagement
                         }
                         catch (Exception ex)
                         {
-                            GS.LogLib.LogWriter.Log.Error("修改未接来电operatorCallRecord出错：" + ex.Message);
+                            TELSALIA.LogLib.LogWriter.Log.Error("修改未接来电operatorCallRecord出错：" + ex.Message);
                         }
                     }
                 }
@@ -454,7 +454,7 @@ namespace HotelManagement
             }
             catch (Exception ex)
             {
-                GS.LogLib.LogWriter.Log.Error("CallmsgEvent出错：" + ex.Message);
+                TELSALIA.LogLib.LogWriter.Log.Error("CallmsgEvent出错：" + ex.Message);
             }
 
         }

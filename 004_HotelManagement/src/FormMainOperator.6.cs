@@ -10,12 +10,8 @@ using TELSALIA.BillCommon.Models.DataModel;
 using System.Threading;
 using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.BusinessLogic.Common;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using TcpBaseClient;
-using System.Speech.Synthesis;
-using txtControl;
-using Pager;
-using Newtonsoft.Json;
 using TapiInterface;
 using NPinyin;
 

@@ -9,7 +9,7 @@ using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using System.Threading;
 using System.Xml.Serialization;
-using GS.LogLib;
+using TELSALIA.LogLib;
 using TcpBaseClient;
 
 namespace HotelManagement

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 using System.Text;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -150,7 +150,7 @@ namespace OneXAdapterSample
                 doc.LoadXml(dataReceived);
 
                 //Deserialize the user login response
-                Deserilizer d = new Deserilizer();
+                Deserilizer d = new Deserilizer(true);
                 object serverResponse = d.Deserlize("userLoginResponse", doc.InnerXml);
 
                 if (serverResponse != null )
@@ -285,9 +285,9 @@ namespace OneXAdapterSample
 
             foreach (object _event in e.NewItems)
             {
-                // Events are dispatched by the text ToString returns. Only these three names are
+                // Events are dispatched by their class name. Only these three names are
                 // handled; any other event is ignored.
-                switch (_event.ToString())
+                switch (_event.GetType().Name)
                 {
                     case "EstablishedEvent":
                         OnCallEstablishedEvent(_event);

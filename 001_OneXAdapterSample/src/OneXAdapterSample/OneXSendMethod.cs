@@ -708,7 +708,7 @@ namespace OneXAdapterSample
 
 
         /// <summary>
-        /// Dispatches each new event by the name its ToString returns. The name must match exactly,
+        /// Dispatches each new event by its class name. The name must match exactly,
         /// which is why both casings of the queued event are listed. Unknown names are ignored. A
         /// Reset notification has null NewItems and would throw here.
         /// </summary>
@@ -717,7 +717,7 @@ namespace OneXAdapterSample
             foreach (object newItem in e.NewItems)
             {
                 #region
-                switch (newItem.ToString())
+                switch (newItem.GetType().Name)
                 {
                     #region CallInformationEvent # 
                     case "CallInformationEvent":

@@ -31,7 +31,7 @@ namespace OneXAdapterSample
 
         public WebSocketService(string sessionId,bool isUserLoggedIn, bool isrecording)
         {
-            deSel = new Deserilizer();
+            deSel = new Deserilizer(isrecording);
             SessionId = sessionId;
             IsUserLoggedIn = isUserLoggedIn;
             isRecording = isrecording; 

@@ -1,0 +1,10 @@
+namespace OneXAdapterSample
+{
+    /// <summary>
+    /// Byte order of a number in a WebSocket frame.
+    /// </summary>
+    public enum ByteOrder
+    {
+        BIG
+    }
+}

@@ -1,0 +1,9 @@
+namespace OneXAdapterSample
+{
+    /// <summary>
+    /// A source of CSTA events (the WebSocket service).
+    /// </summary>
+    public interface ICSTAService
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace XML.Delivered
+{
+    [Serializable]
+    [XmlType(Namespace = "http://www.ecma-international.org/standards/ecma-323/csta/ed4")]
+    public class DeviceID
+    {
+        [XmlText]
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Xml.Serialization;
+
+namespace XML.makeCall
+{
+    [XmlType(Namespace = "http://www.ecma-international.org/standards/ecma-323/csta/ed4")]
+    public enum typeOfNumberEnum
+    {
+        dialingNumber
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Xml.Serialization;
+
+namespace XML.userLogin
+{
+    [XmlType(Namespace = "http://openapi.common.avaya.com/")]
+    public enum HttpMethod
+    {
+        WEBSOCKET
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Xml.Serialization;
+
+[Serializable]
+[XmlType(Namespace = "http://openapi.common.avaya.com/")]
+public class partyInfo
+{
+    public string callerName { get; set; }
+}

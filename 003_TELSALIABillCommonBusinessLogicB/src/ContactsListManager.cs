@@ -1,0 +1,44 @@
+using System.Data;
+using TELSALIA.BillCommon.DataAccess.IDAL;
+using TELSALIA.BillCommon.Models.DataModel;
+using TELSALIA.BillCommon.DataAccess.DALFactory;
+
+namespace TELSALIA.BillCommon.BusinessLogic.BLL
+{
+    /// <summary>
+    /// 个人通讯录数据业务类
+    /// </summary>
+    public class ContactsListManager
+    {
+        private readonly IContactsListService dal = (IContactsListService)FactoryClass.CreateDataAccess("ContactsListService");
+
+        public ContactsListManager() { }
+
+        /// <summary>
+        /// 获得通讯录数据
+        /// </summary>
+        /// <param name="fields">查询的列</param>
+        /// <param name="strWhere">条件</param>
+        public DataTable GetDataTable(string fields, string strWhere)
+        {
+            return dal.GetDataTable(fields, strWhere);
+        }
+
+        /// <summary>
+        /// 获得第一个符合条件的联系人, 没有时返回null
+        /// </summary>
+        public ContactsList GetModel(string strWhere)
+        {
+            DataTable dt = dal.GetDataTable("ContactName,OfficePhone,MobilePhone", strWhere);
+            if (dt == null || dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            ContactsList model = new ContactsList();
+            model.ContactName = dt.Rows[0]["ContactName"].ToString();
+            model.OfficePhone = dt.Rows[0]["OfficePhone"].ToString();
+            model.MobilePhone = dt.Rows[0]["MobilePhone"].ToString();
+            return model;
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Schema;
 using System.Xml.Serialization;
 
 [Serializable]
@@ -6,13 +7,18 @@ using System.Xml.Serialization;
 [XmlRoot("userLoginRequest", Namespace = "http://openapi.common.avaya.com/", IsNullable = false)]
 public class userLoginRequest
 {
+    [XmlElement(Form = XmlSchemaForm.Unqualified)]
     public string applicationName { get; set; }
 
+    [XmlElement(Form = XmlSchemaForm.Unqualified)]
     public string userName { get; set; }
 
+    [XmlElement(Form = XmlSchemaForm.Unqualified)]
     public string userPassword { get; set; }
 
+    [XmlElement(Form = XmlSchemaForm.Unqualified)]
     public string applicationVersion { get; set; }
 
+    [XmlElement(Form = XmlSchemaForm.Unqualified)]
     public LoginSubscriptionRequest loginSubscriptionRequest { get; set; }
 }

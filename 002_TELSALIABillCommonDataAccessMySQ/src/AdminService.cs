@@ -69,5 +69,33 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             objRst.Open(sb.ToString(), CnString);
             return objRst.DataTable;
         }
+
+        /// <summary>
+        /// 修改用户密码
+        /// </summary>
+        public int UpdatePassWord(string userName, string passWord, out string strReturn)
+        {
+            strReturn = string.Empty;
+
+            StringBuilder sb = new StringBuilder();
+            sb.Append("update d_Admin set ");
+            sb.Append(" PassWord = ?PassWord  ");
+            sb.Append(" where UserName=?UserName ");
+            MySqlParameter[] parameters = {
+					new MySqlParameter("?UserName", MySqlDbType.VarChar,50),
+					new MySqlParameter("?PassWord", MySqlDbType.VarChar,50)             };
+
+            parameters[0].Value = userName;
+            parameters[1].Value = passWord;
+
+            int returnvar = MySqlExecuter.ExecuteSQL(CnString, sb.ToString(), parameters);
+
+            if (returnvar != 0)
+            {
+                strReturn = MySqlExecuter.LastException.Message;
+            }
+
+            return returnvar;
+        }
     }
 }

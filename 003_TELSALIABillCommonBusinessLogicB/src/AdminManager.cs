@@ -29,5 +29,15 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         {
             return dal.GetDataTableAuthority_Name(strWhere);
         }
+
+        /// <summary>
+        /// 修改用户密码 (按UserName)
+        /// </summary>
+        public int UpdatePassWord(string userName, string passWord, out string strReturn)
+        {
+            strReturn = string.Empty;
+            int result = dal.UpdatePassWord(userName, passWord, out strReturn);
+            return result;
+        }
     }
 }

@@ -25,6 +25,36 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         }
 
         /// <summary>
+        /// 增加一个联系人
+        /// </summary>
+        public int Add(ContactsList model, out string strReturn)
+        {
+            strReturn = string.Empty;
+            int result = dal.Add(model, out strReturn);
+            return result;
+        }
+
+        /// <summary>
+        /// 修改一个联系人 (按ID)
+        /// </summary>
+        public int Update(ContactsList model, out string strReturn)
+        {
+            strReturn = string.Empty;
+            int result = dal.Update(model, out strReturn);
+            return result;
+        }
+
+        /// <summary>
+        /// 删除一个联系人
+        /// </summary>
+        public int Delete(int ID, out string strReturn)
+        {
+            strReturn = string.Empty;
+            int result = dal.Delete(ID, out strReturn);
+            return result;
+        }
+
+        /// <summary>
         /// 获得第一个符合条件的联系人, 没有时返回null
         /// </summary>
         public ContactsList GetModel(string strWhere)

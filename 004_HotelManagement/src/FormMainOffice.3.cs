@@ -465,15 +465,12 @@ namespace HotelManagement
             // Integer division. For example, 1080 / 135 = 8.
             ACount = Screen.PrimaryScreen.Bounds.Height / 135;
 
-            // tcptread runs in the background and reads tvDepartment.SelectedNode. ttread runs on
-            // this thread and sets that node, so what tcptread sees depends on whether ttread has
-            // finished.
+            ttread();
             Thread thread = new Thread(tcptread)
             {
                 IsBackground = true
             };
             thread.Start();
-            ttread();
 
             //华为
             if (!string.IsNullOrEmpty(wakePBXConnection))
@@ -649,8 +646,8 @@ namespace HotelManagement
                             try
                             {
                                 // A new telnet session is opened and logged in on every pass and
-                                // closed after reading. The connection always goes to port 23.
-                                TelnetConnection tc = new TelnetConnection(ipAddress, 23);
+                                // closed after reading.
+                                TelnetConnection tc = new TelnetConnection(ipAddress, port);
                                 tc.Login(userName, password, 5);
                                 System.Threading.Thread.Sleep(200);
 

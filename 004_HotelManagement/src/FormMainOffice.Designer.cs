@@ -255,7 +255,6 @@ namespace HotelManagement
             this.btnUpdateGrade.Size = new Size(76, 52);
             this.btnUpdateGrade.TabStop = false;
             this.btnUpdateGrade.Text = "修改等级";
-            this.btnUpdateGrade.UseVisualStyleBackColor = true;
             this.btnUpdateGrade.Click += new System.EventHandler(this.btnUpdateGrade_Click);
             this.btnOpenNoDisturb.Enabled = false;
             this.btnOpenNoDisturb.FlatStyle = FlatStyle.Flat;
@@ -265,7 +264,6 @@ namespace HotelManagement
             this.btnOpenNoDisturb.Size = new Size(76, 52);
             this.btnOpenNoDisturb.TabStop = false;
             this.btnOpenNoDisturb.Text = "开免打扰";
-            this.btnOpenNoDisturb.UseVisualStyleBackColor = true;
             this.btnOpenNoDisturb.Click += new System.EventHandler(this.btnOpenNoDisturb_Click);
             this.btnCloseNoDisturb.Enabled = false;
             this.btnCloseNoDisturb.FlatStyle = FlatStyle.Flat;
@@ -275,7 +273,6 @@ namespace HotelManagement
             this.btnCloseNoDisturb.Size = new Size(76, 52);
             this.btnCloseNoDisturb.TabStop = false;
             this.btnCloseNoDisturb.Text = "关免打扰";
-            this.btnCloseNoDisturb.UseVisualStyleBackColor = true;
             this.btnCloseNoDisturb.Click += new System.EventHandler(this.btnCloseNoDisturb_Click);
             this.btnBlacklist.Enabled = false;
             this.btnBlacklist.FlatStyle = FlatStyle.Flat;
@@ -285,7 +282,6 @@ namespace HotelManagement
             this.btnBlacklist.Size = new Size(76, 52);
             this.btnBlacklist.TabStop = false;
             this.btnBlacklist.Text = "黑名单";
-            this.btnBlacklist.UseVisualStyleBackColor = true;
             this.btnBlacklist.Click += new System.EventHandler(this.btnBlacklist_Click);
             this.btnRecord.FlatStyle = FlatStyle.Flat;
             this.btnRecord.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
@@ -294,7 +290,6 @@ namespace HotelManagement
             this.btnRecord.Size = new Size(76, 52);
             this.btnRecord.TabStop = false;
             this.btnRecord.Text = "通话记录";
-            this.btnRecord.UseVisualStyleBackColor = true;
             this.btnRecord.Click += new System.EventHandler(this.btnRecord_Click);
             this.btnBusy.FlatStyle = FlatStyle.Flat;
             this.btnBusy.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
@@ -303,7 +298,6 @@ namespace HotelManagement
             this.btnBusy.Size = new Size(76, 52);
             this.btnBusy.TabStop = false;
             this.btnBusy.Text = "置忙";
-            this.btnBusy.UseVisualStyleBackColor = true;
             this.btnBusy.Click += new System.EventHandler(this.btnBusy_Click);
             this.pictureBox1.BackgroundImage = global::HotelManagement.Properties.Resources.work;
             this.pictureBox1.BackgroundImageLayout = ImageLayout.Zoom;
@@ -324,7 +318,6 @@ namespace HotelManagement
             this.btnAttendantNum1.Size = new Size(76, 52);
             this.btnAttendantNum1.TabStop = false;
             this.btnAttendantNum1.Text = "";
-            this.btnAttendantNum1.UseVisualStyleBackColor = true;
             this.btnAttendantNum1.Visible = false;
             this.btnAttendantNum2.FlatStyle = FlatStyle.Flat;
             this.btnAttendantNum2.Font = new Font("微软雅黑", 10.5F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
@@ -333,7 +326,6 @@ namespace HotelManagement
             this.btnAttendantNum2.Size = new Size(76, 52);
             this.btnAttendantNum2.TabStop = false;
             this.btnAttendantNum2.Text = "";
-            this.btnAttendantNum2.UseVisualStyleBackColor = true;
             this.btnAttendantNum2.Visible = false;
             this.btnAttendantNum3.FlatStyle = FlatStyle.Flat;
             this.btnAttendantNum3.Font = new Font("微软雅黑", 10.5F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
@@ -342,7 +334,6 @@ namespace HotelManagement
             this.btnAttendantNum3.Size = new Size(76, 52);
             this.btnAttendantNum3.TabStop = false;
             this.btnAttendantNum3.Text = "";
-            this.btnAttendantNum3.UseVisualStyleBackColor = true;
             this.btnAttendantNum3.Visible = false;
             this.button1.Location = new Point(846, 6);
             this.button1.Name = "button1";
@@ -388,7 +379,6 @@ namespace HotelManagement
             this.btnShezhi.Size = new Size(76, 52);
             this.btnShezhi.TabStop = false;
             this.btnShezhi.Text = "设置";
-            this.btnShezhi.UseVisualStyleBackColor = true;
             this.btnShezhi.Click += new System.EventHandler(this.btnShezhi_Click);
             this.btnGY.Dock = DockStyle.Right;
             this.btnGY.FlatStyle = FlatStyle.Flat;
@@ -397,7 +387,6 @@ namespace HotelManagement
             this.btnGY.Size = new Size(76, 52);
             this.btnGY.TabStop = false;
             this.btnGY.Text = "关于";
-            this.btnGY.UseVisualStyleBackColor = true;
             this.btnGY.Click += new System.EventHandler(this.btnGY_Click);
             this.tableLayoutPanel4.ColumnCount = 2;
             this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 86F));
@@ -731,7 +720,6 @@ namespace HotelManagement
             this.btnCUpdateGrade.Size = new Size(84, 26);
             this.btnCUpdateGrade.TabStop = false;
             this.btnCUpdateGrade.Text = "修改等级";
-            this.btnCUpdateGrade.UseVisualStyleBackColor = true;
             this.btnCUpdateGrade.Visible = false;
             this.btnCUpdateGrade.Click += new System.EventHandler(this.btnCUpdateGrade_Click);
             this.btnCOpenNoDisturb.Enabled = false;
@@ -742,7 +730,6 @@ namespace HotelManagement
             this.btnCOpenNoDisturb.Size = new Size(84, 26);
             this.btnCOpenNoDisturb.TabStop = false;
             this.btnCOpenNoDisturb.Text = "开免打扰";
-            this.btnCOpenNoDisturb.UseVisualStyleBackColor = true;
             this.btnCOpenNoDisturb.Visible = false;
             this.btnCOpenNoDisturb.Click += new System.EventHandler(this.btnCOpenNoDisturb_Click);
             this.btnCRetrieve.FlatStyle = FlatStyle.Flat;
@@ -752,7 +739,6 @@ namespace HotelManagement
             this.btnCRetrieve.Size = new Size(84, 26);
             this.btnCRetrieve.TabStop = false;
             this.btnCRetrieve.Text = "取回";
-            this.btnCRetrieve.UseVisualStyleBackColor = true;
             this.btnCRetrieve.Visible = false;
             this.btnCCloseWake.Cursor = Cursors.Hand;
             this.btnCCloseWake.Image = global::HotelManagement.Properties.Resources.提醒;
@@ -811,37 +797,35 @@ namespace HotelManagement
             this.panel6.Margin = new Padding(0);
             this.panel6.Name = "panel6";
             this.panel6.Size = new Size(250, 66);
+            this.panel6.Padding = new Padding(0, 14, 4, 14);
             this.panel4.Controls.Add(this.label5);
             this.panel4.Dock = DockStyle.Left;
             this.panel4.Name = "panel4";
-            this.panel4.Size = new Size(56, 66);
+            this.panel4.Size = new Size(56, 38);
             this.label5.AutoSize = true;
             this.label5.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label5.ForeColor = Color.FromArgb(76, 76, 76);
-            this.label5.Location = new Point(12, 16);
+            this.label5.Location = new Point(12, 2);
             this.label5.Name = "label5";
             this.label5.Text = "电话\r\n操作";
+            this.txtCall.Dock = DockStyle.Fill;
             this.txtCall.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.txtCall.Location = new Point(58, 16);
             this.txtCall.Name = "txtCall";
-            this.txtCall.Size = new Size(130, 32);
+            this.button6.Dock = DockStyle.Right;
             this.button6.FlatStyle = FlatStyle.Flat;
             this.button6.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.button6.Location = new Point(192, 14);
             this.button6.Name = "button6";
             this.button6.Size = new Size(54, 38);
             this.button6.TabStop = false;
             this.button6.Text = "拨号盘";
-            this.button6.UseVisualStyleBackColor = true;
             this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.btnClear.Dock = DockStyle.Right;
             this.btnClear.FlatStyle = FlatStyle.Flat;
             this.btnClear.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnClear.Location = new Point(192, 14);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new Size(54, 38);
             this.btnClear.TabStop = false;
             this.btnClear.Text = "清除";
-            this.btnClear.UseVisualStyleBackColor = true;
             this.btnClear.Visible = false;
             this.btnCallOut.BackColor = Color.White;
             this.btnCallOut.Dock = DockStyle.Fill;
@@ -851,7 +835,6 @@ namespace HotelManagement
             this.btnCallOut.Name = "btnCallOut";
             this.btnCallOut.TabStop = false;
             this.btnCallOut.Text = "呼叫";
-            this.btnCallOut.UseVisualStyleBackColor = false;
             this.btnCallOut.Click += new System.EventHandler(this.btnCallOut_Click);
             this.btnAnswer.BackColor = Color.White;
             this.btnAnswer.Dock = DockStyle.Fill;
@@ -861,7 +844,6 @@ namespace HotelManagement
             this.btnAnswer.Name = "btnAnswer";
             this.btnAnswer.TabStop = false;
             this.btnAnswer.Text = "应答";
-            this.btnAnswer.UseVisualStyleBackColor = false;
             this.btnAnswer.Click += new System.EventHandler(this.btnAnswer_Click);
             this.btnHangup.BackColor = Color.White;
             this.btnHangup.Dock = DockStyle.Fill;
@@ -871,7 +853,6 @@ namespace HotelManagement
             this.btnHangup.Name = "btnHangup";
             this.btnHangup.TabStop = false;
             this.btnHangup.Text = "挂机";
-            this.btnHangup.UseVisualStyleBackColor = false;
             this.btnHangup.Click += new System.EventHandler(this.btnHangup_Click);
             this.btnTransfer.BackColor = Color.White;
             this.btnTransfer.Dock = DockStyle.Fill;
@@ -881,7 +862,6 @@ namespace HotelManagement
             this.btnTransfer.Name = "btnTransfer";
             this.btnTransfer.TabStop = false;
             this.btnTransfer.Text = "转接";
-            this.btnTransfer.UseVisualStyleBackColor = false;
             this.btnTransfer.Click += new System.EventHandler(this.btnTransfer_Click);
             this.btnBusyTransfer.BackColor = Color.White;
             this.btnBusyTransfer.Dock = DockStyle.Fill;
@@ -891,7 +871,6 @@ namespace HotelManagement
             this.btnBusyTransfer.Name = "btnBusyTransfer";
             this.btnBusyTransfer.TabStop = false;
             this.btnBusyTransfer.Text = "盲转";
-            this.btnBusyTransfer.UseVisualStyleBackColor = false;
             this.btnBusyTransfer.Click += new System.EventHandler(this.btnBusyTransfer_Click);
             this.btnRetrieve.BackColor = Color.White;
             this.btnRetrieve.Dock = DockStyle.Fill;
@@ -901,7 +880,6 @@ namespace HotelManagement
             this.btnRetrieve.Name = "btnRetrieve";
             this.btnRetrieve.TabStop = false;
             this.btnRetrieve.Text = "取回";
-            this.btnRetrieve.UseVisualStyleBackColor = false;
             this.btnRetrieve.Click += new System.EventHandler(this.btnRetrieve_Click);
             this.btnHold.BackColor = Color.White;
             this.btnHold.Dock = DockStyle.Fill;
@@ -911,7 +889,6 @@ namespace HotelManagement
             this.btnHold.Name = "btnHold";
             this.btnHold.TabStop = false;
             this.btnHold.Text = "保持";
-            this.btnHold.UseVisualStyleBackColor = false;
             this.btnHold.Click += new System.EventHandler(this.btnHold_Click);
             this.btnRestore.BackColor = Color.White;
             this.btnRestore.Dock = DockStyle.Fill;
@@ -921,7 +898,6 @@ namespace HotelManagement
             this.btnRestore.Name = "btnRestore";
             this.btnRestore.TabStop = false;
             this.btnRestore.Text = "恢复";
-            this.btnRestore.UseVisualStyleBackColor = false;
             this.btnRestore.Click += new System.EventHandler(this.btnRestore_Click);
             this.btnConference.BackColor = Color.White;
             this.btnConference.Dock = DockStyle.Fill;
@@ -931,7 +907,6 @@ namespace HotelManagement
             this.btnConference.Name = "btnConference";
             this.btnConference.TabStop = false;
             this.btnConference.Text = "三方通话";
-            this.btnConference.UseVisualStyleBackColor = false;
             this.btnConference.Click += new System.EventHandler(this.btnConference_Click);
             this.btnInsert.BackColor = Color.White;
             this.btnInsert.Dock = DockStyle.Fill;
@@ -941,7 +916,6 @@ namespace HotelManagement
             this.btnInsert.Name = "btnInsert";
             this.btnInsert.TabStop = false;
             this.btnInsert.Text = "强插";
-            this.btnInsert.UseVisualStyleBackColor = false;
             this.btnInsert.Click += new System.EventHandler(this.btnInsert_Click);
             this.btnRemove.BackColor = Color.White;
             this.btnRemove.Dock = DockStyle.Fill;
@@ -951,7 +925,6 @@ namespace HotelManagement
             this.btnRemove.Name = "btnRemove";
             this.btnRemove.TabStop = false;
             this.btnRemove.Text = "强拆";
-            this.btnRemove.UseVisualStyleBackColor = false;
             this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
             this.panel7.Controls.Add(this.tableLayoutPanel3);
             this.panel7.Controls.Add(this.panel5);
@@ -1182,7 +1155,6 @@ namespace HotelManagement
             this.button8.Size = new Size(54, 44);
             this.button8.TabStop = false;
             this.button8.Text = "1";
-            this.button8.UseVisualStyleBackColor = true;
             this.button8.Click += new System.EventHandler(this.button10_Click);
             this.button9.Tag = "2";
             this.button9.FlatStyle = FlatStyle.Flat;
@@ -1192,7 +1164,6 @@ namespace HotelManagement
             this.button9.Size = new Size(54, 44);
             this.button9.TabStop = false;
             this.button9.Text = "2";
-            this.button9.UseVisualStyleBackColor = true;
             this.button9.Click += new System.EventHandler(this.button10_Click);
             this.button10.Tag = "3";
             this.button10.FlatStyle = FlatStyle.Flat;
@@ -1202,7 +1173,6 @@ namespace HotelManagement
             this.button10.Size = new Size(54, 44);
             this.button10.TabStop = false;
             this.button10.Text = "3";
-            this.button10.UseVisualStyleBackColor = true;
             this.button10.Click += new System.EventHandler(this.button10_Click);
             this.button11.Tag = "4";
             this.button11.FlatStyle = FlatStyle.Flat;
@@ -1212,7 +1182,6 @@ namespace HotelManagement
             this.button11.Size = new Size(54, 44);
             this.button11.TabStop = false;
             this.button11.Text = "4";
-            this.button11.UseVisualStyleBackColor = true;
             this.button11.Click += new System.EventHandler(this.button10_Click);
             this.button12.Tag = "5";
             this.button12.FlatStyle = FlatStyle.Flat;
@@ -1222,7 +1191,6 @@ namespace HotelManagement
             this.button12.Size = new Size(54, 44);
             this.button12.TabStop = false;
             this.button12.Text = "5";
-            this.button12.UseVisualStyleBackColor = true;
             this.button12.Click += new System.EventHandler(this.button10_Click);
             this.button13.Tag = "6";
             this.button13.FlatStyle = FlatStyle.Flat;
@@ -1232,7 +1200,6 @@ namespace HotelManagement
             this.button13.Size = new Size(54, 44);
             this.button13.TabStop = false;
             this.button13.Text = "6";
-            this.button13.UseVisualStyleBackColor = true;
             this.button13.Click += new System.EventHandler(this.button10_Click);
             this.button14.Tag = "7";
             this.button14.FlatStyle = FlatStyle.Flat;
@@ -1242,7 +1209,6 @@ namespace HotelManagement
             this.button14.Size = new Size(54, 44);
             this.button14.TabStop = false;
             this.button14.Text = "7";
-            this.button14.UseVisualStyleBackColor = true;
             this.button14.Click += new System.EventHandler(this.button10_Click);
             this.button15.Tag = "8";
             this.button15.FlatStyle = FlatStyle.Flat;
@@ -1252,7 +1218,6 @@ namespace HotelManagement
             this.button15.Size = new Size(54, 44);
             this.button15.TabStop = false;
             this.button15.Text = "8";
-            this.button15.UseVisualStyleBackColor = true;
             this.button15.Click += new System.EventHandler(this.button10_Click);
             this.button16.Tag = "9";
             this.button16.FlatStyle = FlatStyle.Flat;
@@ -1262,7 +1227,6 @@ namespace HotelManagement
             this.button16.Size = new Size(54, 44);
             this.button16.TabStop = false;
             this.button16.Text = "9";
-            this.button16.UseVisualStyleBackColor = true;
             this.button16.Click += new System.EventHandler(this.button10_Click);
             this.button17.Tag = "*";
             this.button17.FlatStyle = FlatStyle.Flat;
@@ -1272,7 +1236,6 @@ namespace HotelManagement
             this.button17.Size = new Size(54, 44);
             this.button17.TabStop = false;
             this.button17.Text = "*";
-            this.button17.UseVisualStyleBackColor = true;
             this.button17.Click += new System.EventHandler(this.button10_Click);
             this.button18.Tag = "0";
             this.button18.FlatStyle = FlatStyle.Flat;
@@ -1282,7 +1245,6 @@ namespace HotelManagement
             this.button18.Size = new Size(54, 44);
             this.button18.TabStop = false;
             this.button18.Text = "0";
-            this.button18.UseVisualStyleBackColor = true;
             this.button18.Click += new System.EventHandler(this.button10_Click);
             this.button19.Tag = "#";
             this.button19.FlatStyle = FlatStyle.Flat;
@@ -1292,7 +1254,6 @@ namespace HotelManagement
             this.button19.Size = new Size(54, 44);
             this.button19.TabStop = false;
             this.button19.Text = "#";
-            this.button19.UseVisualStyleBackColor = true;
             this.button19.Click += new System.EventHandler(this.button10_Click);
             this.panel10.Controls.Add(this.button22);
             this.panel10.Dock = DockStyle.Bottom;
@@ -1306,7 +1267,6 @@ namespace HotelManagement
             this.button22.Name = "button22";
             this.button22.TabStop = false;
             this.button22.Text = "收起";
-            this.button22.UseVisualStyleBackColor = true;
             this.button22.Click += new System.EventHandler(this.button6_Click);
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel7, this.tslLoginName, this.toolStripStatusLabel6, this.tsslRunTime, this.toolStripStatusLabel3, this.toolStripStatusLabel8, this.tsslPBXState, this.toolStripStatusLabel10, this.toolStripStatusLabel5, this.toolStripStatusLabel2, this.toolStripStatusLabel4, this.toolStripStatusLabel9 });
             this.statusStrip1.Name = "statusStrip1";

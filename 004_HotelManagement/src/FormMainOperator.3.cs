@@ -427,11 +427,11 @@ namespace HotelManagement
             // Integer division by 135. For example, a 1080-pixel-high screen gives 8 and a
             // 1050-pixel-high screen gives 7.
             ACount = (Screen.PrimaryScreen.Bounds.Height / 135);
+            ttread();
+
             Thread tcptreadS = new Thread(new ThreadStart(tcptread));
             tcptreadS.IsBackground = true;
             tcptreadS.Start();
-
-            ttread();
 
             string WakePBXConnection = appConfigManager.GetModel("WakePBXConnection");
             if (!string.IsNullOrEmpty(WakePBXConnection))

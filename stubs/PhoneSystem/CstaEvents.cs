@@ -63,7 +63,7 @@ namespace PhoneSystemStandIn
                 Dev("callingDevice", call.Calling), Dev("calledDevice", call.Called));
         }
 
-        /// <summary>The form a monitoring user gets: the event name carries the csta prefix.</summary>
+        /// <summary>The form sent: the event declares and carries the csta prefix.</summary>
         public static string Prefixed(XElement ev)
         {
             XElement copy = new XElement(ev);

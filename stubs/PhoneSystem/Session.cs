@@ -54,13 +54,13 @@ namespace PhoneSystemStandIn
         }
 
         /// <summary>
-        /// Sends one event as an unmasked text frame: inside the events root that names the session,
-        /// or, for a monitoring user, wrapped in an event element with a prefixed event name.
+        /// Sends one event as an unmasked text frame, inside the events root that names the session;
+        /// for a monitoring user each event is wrapped in an event element.
         /// </summary>
-        public void Push(string eventXml, string monitorXml)
+        public void Push(string eventXml)
         {
             string text = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><events clientSessionId=\"" + Id + "\">"
-                + (IsMonitor ? "<event>" + monitorXml + "</event>" : eventXml) + "</events>";
+                + (IsMonitor ? "<event>" + eventXml + "</event>" : eventXml) + "</events>";
             byte[] payload = Encoding.UTF8.GetBytes(text);
             MemoryStream frame = new MemoryStream();
             frame.WriteByte(0x81);

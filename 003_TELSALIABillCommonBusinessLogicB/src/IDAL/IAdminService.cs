@@ -9,5 +9,6 @@ namespace TELSALIA.BillCommon.DataAccess.IDAL
     {
         DataTable GetDataTable(string condition);
         DataTable GetDataTableAuthority_Name(string condition);
+        int UpdatePassWord(string userName, string passWord, out string strReturn);
     }
 }

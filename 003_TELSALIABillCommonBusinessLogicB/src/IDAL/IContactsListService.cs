@@ -1,4 +1,5 @@
 using System.Data;
+using TELSALIA.BillCommon.Models.DataModel;
 
 namespace TELSALIA.BillCommon.DataAccess.IDAL
 {
@@ -8,5 +9,8 @@ namespace TELSALIA.BillCommon.DataAccess.IDAL
     public interface IContactsListService
     {
         DataTable GetDataTable(string fields, string condition);
+        int Add(ContactsList model, out string strReturn);
+        int Update(ContactsList model, out string strReturn);
+        int Delete(int ID, out string strReturn);
     }
 }

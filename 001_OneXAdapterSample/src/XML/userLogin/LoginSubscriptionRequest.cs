@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Schema;
 using System.Xml.Serialization;
 
 namespace XML.userLogin
@@ -7,8 +8,10 @@ namespace XML.userLogin
     [XmlType(Namespace = "http://openapi.common.avaya.com/")]
     public class LoginSubscriptionRequest
     {
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public EventType[] eventTypes { get; set; }
 
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public HttpMethod httpMethod { get; set; }
 
         [XmlIgnore]

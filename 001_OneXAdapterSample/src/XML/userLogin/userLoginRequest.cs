@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Schema;
 using System.Xml.Serialization;
 
 namespace XML.userLogin
@@ -8,14 +9,19 @@ namespace XML.userLogin
     [XmlRoot("userLoginRequest", Namespace = "http://openapi.common.avaya.com/", IsNullable = false)]
     public class userLoginRequest
     {
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public string applicationName { get; set; }
 
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public string userName { get; set; }
 
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public string userPassword { get; set; }
 
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public string applicationVersion { get; set; }
 
+        [XmlElement(Form = XmlSchemaForm.Unqualified)]
         public LoginSubscriptionRequest loginSubscriptionRequest { get; set; }
     }
 }

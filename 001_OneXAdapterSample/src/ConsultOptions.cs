@@ -1,0 +1,9 @@
+using System;
+using System.Xml.Serialization;
+
+[Serializable]
+[XmlType(Namespace = "http://www.ecma-international.org/standards/ecma-323/csta/ed4")]
+public class ConsultOptions
+{
+
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using HotelManagement;
+using HotelManagement.Common;
+using TELSALIA.BillCommon.BusinessLogic.BLL;
+using TELSALIA.BillCommon.BusinessLogic.Common;
+using TELSALIA.BillCommon.Models.DataModel;
+using Tests.Stubs;
+using Xunit;
+
+namespace Tests.HotelManagement
+{
+    /// <summary>
+    /// The consoles' devices (constructed directly, behind the licence check) against their stand-ins (stubs/Devices).
+    /// </summary>
+    public class ConsoleDevicesTests
+    {
+        private const string Listener = "http://127.0.0.1:39691/";
+
+        /// <summary>
+        /// Shows a console of the kind with these AppConfig rows (put back afterwards), runs the body on its UI thread
+        /// and stops the console's phone-event listener and tile thread.
+        /// </summary>
+        private static void ShowConsole<T>(Action<T> body, params string[] appConfig) where T : Form, new()
+        {
+            AppConfigManager manager = new AppConfigManager();
+            Dictionary<string, string> kept = new Dictionary<string, string>();
+            string error;
+            for (int i = 0; i < appConfig.Length; i += 2)
+            {
+                kept[appConfig[i]] = manager.GetModel(appConfig[i]);
+                manager.Update(new AppConfig { ItemKey = appConfig[i], ItemValue = appConfig[i + 1] }, out error);
+            }
+            string listener = CommMethod.GetConfigValue("HttpListenerUrl");
+            CommMethod.SetConfigValue("HttpListenerUrl", Listener);
+            FormLogin.LoginName = "admin";
+            try
+            {
+                RoomDialogDriver.OnUiThread(() =>
+                {
+                    T console = new T();
+                    try
+                    {
+                        console.Show();
+                        body(console);
+                    }
+                    finally
+                    {
+                        ((IDisposable)Get(console, "httpListernerUrl")).Dispose();
+                        Thread thread = Get(console, "myThread") as Thread;
+                        if (thread != null)
+                        {
+                            thread.Abort();
+                        }
+                        console.Dispose();
+                    }
+                });
+            }
+            finally
+            {
+                CommMethod.SetConfigValue("HttpListenerUrl", listener);
+                foreach (KeyValuePair<string, string> row in kept)
+                {
+                    manager.Update(new AppConfig { ItemKey = row.Key, ItemValue = row.Value }, out error);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lets the UI thread work until the condition holds, 10 s at most.
+        /// </summary>
+        private static bool Pump(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        private static object Get(object form, string field)
+        {
+            return form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Set(object form, string field, object value)
+        {
+            form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+        }
+
+        private static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// The state of the number in the console's call list, or null.
+        /// </summary>
+        private static string CallState(Form console, string number)
+        {
+            global::HotelManagement.PhoneStateModel phone = ((List<global::HotelManagement.PhoneStateModel>)Get(console, "listPhoneState")).Find(p => p.num == number);
+            return phone == null ? null : phone.state;
+        }
+
+        [Fact]
+        public void TheOperatorDialsAnswersAndHangsUpOnTheDeskPhoneAndFollowsItsEvents()
+        {
+            using (DeviceProcess phone = new DeviceProcess("phone", "port=9111", "listener=" + Listener, "ext=8001"))
+            {
+                ShowConsole<FormMainOperator>(console =>
+                {
+                    Find<TextBox>(console, "txtCall").Text = "8101";
+                    Find<Button>(console, "btnCallOut").PerformClick();
+                    Assert.True(Pump(() => CallState(console, "8101") == "外呼"), "the outgoing call did not reach the call list");
+                    Assert.Equal(new[] { "key 8", "key 1", "key 0", "key 1", "key OK" }, phone.Log.Where(l => l.StartsWith("key ")));
+                    phone.Tell("answer");
+                    Assert.True(Pump(() => CallState(console, "8101") == "已建立通话"));
+                    Find<Button>(console, "btnHangup").PerformClick();
+                    Assert.True(Pump(() => CallState(console, "8101") == null), "the hang-up did not clear the call");
+
+                    phone.Tell("ring 8102");
+                    Assert.True(Pump(() => CallState(console, "8102") == "呼入"));
+                    Find<Button>(console, "btnAnswer").PerformClick();
+                    Assert.True(Pump(() => CallState(console, "8102") == "已建立通话"));
+                    Assert.Equal(new[] { "key CALLEND", "key ENTER" }, phone.Log.Where(l => l.StartsWith("key ")).Skip(5));
+                });
+            }
+        }
+
+        [Fact]
+        public void TheCallTimeComesFromTheGateway()
+        {
+            using (DeviceProcess gateway = new DeviceProcess("gateway", "port=9114", "pass=secret", "line=3", "ipext=8001,8002"))
+            {
+                ShowConsole<FormMainOperator>(console =>
+                {
+                    Set(console, "PBXConnection", "127.0.0.1,9114,smdr,secret");
+                    gateway.Tell("call 8001 8101 65");
+                    Assert.True(gateway.WaitFor("told call"));
+                    Call(console, "TimerCallConnect");
+                    Assert.Contains(Find<Label>(console, "lbltime").Text, new[] { "00:01:05", "00:01:06" });
+                    Assert.Contains("received POST /xml method=gw.status.get&line_id=3&range=160&pass=secret", gateway.Log);
+
+                    gateway.Tell("idle 8001");
+                    Assert.True(gateway.WaitFor("told idle"));
+                    Call(console, "TimerCallConnect");
+                    Assert.Equal("00:00:00", Find<Label>(console, "lbltime").Text);
+                    Assert.Equal("空闲中", Find<Label>(console, "lblCallStates").Text);
+                });
+            }
+        }
+
+        [Fact]
+        public void TheOfficeConsoleRunsAConferenceOnTheUcServer()
+        {
+            using (new DeviceProcess("uc", "port=9113", "user=uc", "pass=pw"))
+            {
+                HUAWEIUCeSDK sdk = new HUAWEIUCeSDK { IPAddressPort = "127.0.0.1:9113", UserName = "uc", PassWord = "pw", DispatcherNum = "8001" };
+                string confId;
+                Assert.False(sdk.Exhale(new List<string> { "8101" }, out confId), "a request before the login was served");
+                sdk.Initialization();
+                Assert.True(sdk.Exhale(new List<string> { "8101", "8102" }, out confId));
+                Assert.True(sdk.Insist(new List<string> { "8103" }, confId));
+                Assert.True(sdk.Mute("8101", "0", confId));
+                Assert.True(sdk.Demolitions("8102", confId));
+                Assert.Equal(new[] { "8001 1", "8101 3", "8102 2", "8103 1" }, sdk.GetAttendee(confId).Select(a => a.cee + " " + a.status));
+                Assert.Equal(new[] { "8101", "8103" }, sdk.GetPhoneStatus(new List<string> { "8101", "8102", "8103" }));
+                Assert.False(sdk.Mute("8109", "0", confId));
+                Assert.Null(sdk.GetAttendee("999"));
+            }
+        }
+
+        [Fact]
+        public void TheOfficeConsoleMarksTheRoomsInACallFromTheExchangesTable()
+        {
+            using (DeviceProcess pbx = new DeviceProcess("pbx", "port=9115", "user=admin", "pass=pw", "page=4"))
+            {
+                pbx.Tell("call 8101 8102");
+                pbx.Tell("call 8103 013800000000");
+                Assert.True(pbx.WaitFor("told call 8103"));
+                ShowConsole<FormMainOffice>(console =>
+                {
+                    Panel tile = new Panel();
+                    tile.Controls.Add(new Label { Name = "label_ALL" });
+                    Set(console, "_TablePanels", new List<TablePanel> { new TablePanel { Pan = tile, ExtensionNum = "8101" } });
+                    Set(console, "_treeNodeID", "2");
+                    Thread poll = new Thread(() => Call(console, "ThreadMethodZ")) { IsBackground = true };
+                    poll.Start();
+                    try
+                    {
+                        Assert.True(Pump(() => tile.Controls["label_ALL"].Text == "通话中"), "the room was not marked");
+                        Assert.Equal(new[] { "8101", "8102", "8103" }, FormSearch._lists);
+                    }
+                    finally
+                    {
+                        poll.Abort();
+                    }
+                }, "PBXConnection", "127.0.0.1,9115,admin,pw,login");
+            }
+        }
+
+        [Fact]
+        public void CtiStatusMarksTheRoomTileInACall()
+        {
+            using (DeviceProcess cti = new DeviceProcess("cti", "port=9112"))
+            {
+                ShowConsole<FormMainOperator>(console =>
+                {
+                    Assert.True(Pump(() => cti.WaitFor("connected")), "the console did not connect to the CTI server");
+                    cti.Tell("call 8101 8102");
+                    Func<string> state = () => ((List<TablePanel>)Get(console, "_TablePanels")).Find(t => t.ExtensionNum == "8101")
+                        .Pan.Controls.OfType<Label>().First(l => l.Location == new System.Drawing.Point(8, 62)).Text;
+                    Assert.True(Pump(() => state() == "通话中"), "the room was not marked");
+                    cti.Tell("end 8102");
+                    Assert.True(Pump(() => state() == ""), "the mark stayed");
+                }, "TFJPBXBrand", "Avaya", "TFJPBXMode", "IP Office");
+            }
+        }
+
+        [Fact]
+        public void AWakeRecordFromTheMiddlewareIsPrinted()
+        {
+            string printer = RawPrinterHelper.PrinterFile("WakePrinter");
+            File.Delete(printer);
+            RoomDialogDriver.OnUiThread(() =>
+            {
+                using (FormMainOperator console = new FormMainOperator())
+                {
+                    Set(console, "_Printing", "true");
+                    Set(console, "_PrintName", "WakePrinter");
+                    Call(console, "Work", "&WakeRecord&8101,07:00:00,失败");
+                }
+            });
+            Assert.Equal(" 8101   07:00:00   failure \r\n", File.ReadAllText(printer));
+        }
+    }
+}

@@ -196,6 +196,7 @@ INSERT INTO AppConfig (ItemKey, ItemValue) VALUES
   ('RoomStateColor_Wineshop', '0,192,0;255,128,0;0,176,240;255,255,0;255,0,0;128,128,128'),
   ('ExtensionRegulate_CheckInOut', '1,2,3,4,5,6'),
   ('FJDZ_CheckIn_Wineshop', '国内长途'), ('FTDZ_CheckIn_Wineshop', '住干净'), ('DefaultDHXE_Wineshop', '100'),
+  ('FJDZ_CheckOut_Wineshop', '内线'), ('FTDZ_CheckOut_Wineshop', '空脏房'),
   ('CFCS_Wineshop', '3'), ('JGSJ_Wineshop', '5'), ('SafeNetNumber', ''),
   ('IsNightTrial', 'false'), ('NightTrialTime', '02:00:00,03:00:00'), ('NightTrialStatus', '正常抛账'),
   ('NightTrialManually', 'false'),

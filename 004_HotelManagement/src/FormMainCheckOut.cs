@@ -45,7 +45,7 @@ namespace HotelManagement
         /// </summary>
         public event Action<string> SendEvent;
         /// <summary>
-        /// 等待计费管理端回复时要保存的employee
+        /// 等待计费管理端回复时要保存的employee (null while no check-out is waiting)
         /// </summary>
         Employee sendEmployee;
         #endregion
@@ -71,12 +71,19 @@ namespace HotelManagement
                 this.BeginInvoke(new Action<string>(formMain_ReceiveEvent), obj);
                 return;
             }
+            // Only the three answers to a waiting check-out are for this form: a lost middleware
+            // raises "discon" on every reconnect attempt, and other lines are the consoles' messages.
+            if (sendEmployee == null || (obj != "true" && obj != "false" && obj != "discon"))
+            {
+                return;
+            }
+            Employee employee = sendEmployee;
+            sendEmployee = null;
             panel1.Visible = false;
-            // A "true" with no check-out waiting is not for this form.
-            if (obj == "true" && sendEmployee != null)
+            if (obj == "true")
             {
                 string _causeOfFailure = "";
-                if (employeeManager.Update_Wineshop(sendEmployee, out _causeOfFailure) == 0)
+                if (employeeManager.Update_Wineshop(employee, out _causeOfFailure) == 0)
                 {
                     MessageClass.ShowMessages("保存成功");
                     DialogResult = DialogResult.OK;
@@ -86,13 +93,12 @@ namespace HotelManagement
                 {
                     MessageClass.ShowMessages("保存失败");
                 }
-                sendEmployee = null;
             }
             else if (obj == "false")
             {
                 MessageClass.ShowMessages("保存失败");
             }
-            else if (obj == "discon")
+            else
             {
                 MessageClass.ShowMessages("计费管理端关闭，请检查");
             }
@@ -167,12 +173,13 @@ namespace HotelManagement
             employee.CheckOutDate = DateTime.Now;
             employee.ReservedFile = "退房";
             sendEmployee = employee;
+            // Shown before sending: a send to a lost middleware answers "discon" at once.
+            panel1.Visible = true;
             if (SendEvent != null)
             {
                 // Message format: &&CheckInOut&&extension,grade,Out,guest name,language.
                 SendEvent(string.Format("&&CheckInOut&&{0},{1},Out,{2},{3}", employee.ExtensionNum, employee.ExtensionGrade, guestName, employee.LanguageType));
             }
-            panel1.Visible = true;
         }
         private void txtFJHM_TextChanged(object sender, EventArgs e)
         {

@@ -135,24 +135,28 @@ namespace HotelManagement
             // 
             // ExtensionNum
             // 
+            this.ExtensionNum.Name = "ExtensionNum";
             this.ExtensionNum.DataPropertyName = "ExtensionNum";
             this.ExtensionNum.Width = 90;
             this.ExtensionNum.HeaderText = "房间号码";
             // 
             // EmployeeName
             // 
+            this.EmployeeName.Name = "EmployeeName";
             this.EmployeeName.DataPropertyName = "EmployeeName";
             this.EmployeeName.Width = 100;
             this.EmployeeName.HeaderText = "客人姓名";
             // 
             // WakeDate
             // 
+            this.WakeDate.Name = "WakeDate";
             this.WakeDate.DataPropertyName = "WakeDate";
             this.WakeDate.Width = 150;
             this.WakeDate.HeaderText = "叫醒时间";
             // 
             // WakeResult
             // 
+            this.WakeResult.Name = "WakeResult";
             this.WakeResult.DataPropertyName = "WakeResult";
             this.WakeResult.Width = 150;
             this.WakeResult.HeaderText = "叫醒结果";

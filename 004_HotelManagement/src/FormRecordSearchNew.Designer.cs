@@ -134,18 +134,21 @@ namespace HotelManagement
             // 
             // ExtensionNum
             // 
+            this.ExtensionNum.Name = "ExtensionNum";
             this.ExtensionNum.DataPropertyName = "ExtensionNum";
             this.ExtensionNum.Width = 120;
             this.ExtensionNum.HeaderText = "分机号码";
             // 
             // CallNumber
             // 
+            this.CallNumber.Name = "CallNumber";
             this.CallNumber.DataPropertyName = "CallNumber";
             this.CallNumber.Width = 180;
             this.CallNumber.HeaderText = "对方号码";
             // 
             // Charge
             // 
+            this.Charge.Name = "Charge";
             this.Charge.DataPropertyName = "Charge";
             this.Charge.Width = 100;
             this.Charge.HeaderText = "话费(元)";

@@ -97,8 +97,9 @@ namespace Devices
                         read += count;
                     }
                     string form = Encoding.UTF8.GetString(body);
-                    Program.Log("received " + head.Split('\r')[0] + " " + form);
-                    string xml = Answer(head.StartsWith("POST /xml "), form);
+                    string[] request = head.Split(' ');
+                    Program.Log("received " + request[0] + " " + request[1] + " " + form.TrimEnd());
+                    string xml = Answer(request[0] == "POST" && request[1] == "/xml", form);
                     byte[] reply = Encoding.UTF8.GetBytes(string.Format("HTTP/1.1 200 OK\r\nContent-Type: text/xml\r\nContent-Length: {0}\r\nConnection: close\r\n\r\n{1}", Encoding.UTF8.GetByteCount(xml), xml));
                     stream.Write(reply, 0, reply.Length);
                     Program.Log("answered " + xml);
@@ -120,7 +121,7 @@ namespace Devices
             }
             string method;
             fields.TryGetValue("method", out method);
-            string text = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<response>{0}</response>";
+            string text = "<?xml version=\"1.0\" encoding=\"utf-8\"?><response>{0}</response>";
             string pass;
             if (!isXmlPath || !fields.TryGetValue("pass", out pass) || pass != password)
             {

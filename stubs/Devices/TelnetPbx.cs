@@ -126,11 +126,11 @@ namespace Devices
         }
 
         /// <summary>
-        /// The columns, each padded to 12 characters.
+        /// The columns, each padded to 12 characters and followed by a space at least.
         /// </summary>
         private static string Row(params string[] columns)
         {
-            return string.Concat(columns.Select(c => c.PadRight(12)));
+            return string.Concat(columns.Select(c => c.PadRight(11) + " "));
         }
 
         /// <summary>

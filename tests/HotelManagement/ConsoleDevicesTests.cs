@@ -24,7 +24,7 @@ namespace Tests.HotelManagement
 
         /// <summary>
         /// Shows a console of the kind with these AppConfig rows (put back afterwards), runs the body on its UI thread
-        /// and stops the console's phone-event listener and tile thread.
+        /// and stops the console's phone-event listener and polling threads.
         /// </summary>
         private static void ShowConsole<T>(Action<T> body, params string[] appConfig) where T : Form, new()
         {
@@ -39,6 +39,8 @@ namespace Tests.HotelManagement
             string listener = CommMethod.GetConfigValue("HttpListenerUrl");
             CommMethod.SetConfigValue("HttpListenerUrl", Listener);
             FormLogin.LoginName = "admin";
+            FormLogin.TrueName = "管理员";
+            FormLogin.LoginAuthority = "高级话务员JG";
             try
             {
                 RoomDialogDriver.OnUiThread(() =>
@@ -52,10 +54,14 @@ namespace Tests.HotelManagement
                     finally
                     {
                         ((IDisposable)Get(console, "httpListernerUrl")).Dispose();
-                        Thread thread = Get(console, "myThread") as Thread;
-                        if (thread != null)
+                        foreach (string name in new[] { "myThread", "myThreadM", "myThreadM_New" })
                         {
-                            thread.Abort();
+                            FieldInfo field = typeof(T).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                            Thread thread = field == null ? null : field.GetValue(console) as Thread;
+                            if (thread != null)
+                            {
+                                thread.Abort();
+                            }
                         }
                         console.Dispose();
                     }
@@ -91,7 +97,7 @@ namespace Tests.HotelManagement
 
         private static void Set(object form, string field, object value)
         {
-            form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+            form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(form, value);
         }
 
         private static object Call(object form, string method, params object[] args)
@@ -123,7 +129,7 @@ namespace Tests.HotelManagement
                     Find<TextBox>(console, "txtCall").Text = "8101";
                     Find<Button>(console, "btnCallOut").PerformClick();
                     Assert.True(Pump(() => CallState(console, "8101") == "外呼"), "the outgoing call did not reach the call list");
-                    Assert.Equal(new[] { "key 8", "key 1", "key 0", "key 1", "key OK" }, phone.Log.Where(l => l.StartsWith("key ")));
+                    Assert.Equal(new[] { "key X", "key 8", "key 1", "key 0", "key 1", "key OK" }, phone.Log.Where(l => l.StartsWith("key ")));
                     phone.Tell("answer");
                     Assert.True(Pump(() => CallState(console, "8101") == "已建立通话"));
                     Find<Button>(console, "btnHangup").PerformClick();
@@ -133,7 +139,7 @@ namespace Tests.HotelManagement
                     Assert.True(Pump(() => CallState(console, "8102") == "呼入"));
                     Find<Button>(console, "btnAnswer").PerformClick();
                     Assert.True(Pump(() => CallState(console, "8102") == "已建立通话"));
-                    Assert.Equal(new[] { "key CALLEND", "key ENTER" }, phone.Log.Where(l => l.StartsWith("key ")).Skip(5));
+                    Assert.Equal(new[] { "key CALLEND", "key ENTER" }, phone.Log.Where(l => l.StartsWith("key ")).Skip(6));
                 });
             }
         }
@@ -162,7 +168,43 @@ namespace Tests.HotelManagement
         }
 
         [Fact]
-        public void TheOfficeConsoleRunsAConferenceOnTheUcServer()
+        public void TheOfficeConsoleStartsAConferenceAddsMutesAndRemovesMembers()
+        {
+            string conference = CommMethod.GetConfigValue("isConference");
+            CommMethod.SetConfigValue("isConference", "true");
+            try
+            {
+                using (DeviceProcess uc = new DeviceProcess("uc", "port=9113"))
+                {
+                    ShowConsole<FormMainOffice>(console =>
+                    {
+                        TreeView tree = Find<TreeView>(console, "tvDepartment");
+                        Find<TextBox>(console, "txtCall").Text = "8101";
+                        Call(console, "btnConferenceM_Click", new Button { Name = "btnMeeting_M" }, EventArgs.Empty);
+                        Assert.True(Pump(() => tree.Nodes.Find("M1001", true).Length == 1), "the conference did not show in the tree");
+
+                        Set(console, "_treeNodeID", "M1001");
+                        ((List<string>)Get(console, "listExt")).Add("8102");
+                        Call(console, "ThreadMethodPlus");
+                        Call(console, "ThreadMethodSilence", new Button { Name = "8101", Text = "8101\r\n\r\n会议中" });
+                        Call(console, "ThreadMethodCut", new Button { Name = "8102", Text = "8102\r\n\r\n会议中" });
+                        HUAWEIUCeSDK sdk = (HUAWEIUCeSDK)Get(console, "_HUAWEIUCeSDK");
+                        Assert.Equal(new[] { "8101 3", "8102 2" }, sdk.GetAttendee("1001").Select(a => a.cee + " " + a.status));
+                        Set(console, "_treeNodeID", "-20");
+
+                        uc.Tell("end 1001");
+                        Assert.True(Pump(() => tree.Nodes.Find("M1001", true).Length == 0), "the ended conference stayed in the tree");
+                    }, "TFJPBXBrand", "华为");
+                }
+            }
+            finally
+            {
+                CommMethod.SetConfigValue("isConference", conference);
+            }
+        }
+
+        [Fact]
+        public void TheUcClientFailsWithoutALoginAndOnUnknownMembersOrConferences()
         {
             using (new DeviceProcess("uc", "port=9113", "user=uc", "pass=pw"))
             {
@@ -170,12 +212,8 @@ namespace Tests.HotelManagement
                 string confId;
                 Assert.False(sdk.Exhale(new List<string> { "8101" }, out confId), "a request before the login was served");
                 sdk.Initialization();
-                Assert.True(sdk.Exhale(new List<string> { "8101", "8102" }, out confId));
-                Assert.True(sdk.Insist(new List<string> { "8103" }, confId));
-                Assert.True(sdk.Mute("8101", "0", confId));
-                Assert.True(sdk.Demolitions("8102", confId));
-                Assert.Equal(new[] { "8001 1", "8101 3", "8102 2", "8103 1" }, sdk.GetAttendee(confId).Select(a => a.cee + " " + a.status));
-                Assert.Equal(new[] { "8101", "8103" }, sdk.GetPhoneStatus(new List<string> { "8101", "8102", "8103" }));
+                Assert.True(sdk.Exhale(new List<string> { "8101" }, out confId));
+                Assert.Equal(new[] { "8001", "8101" }, sdk.GetPhoneStatus(new List<string> { "8001", "8101", "8102" }));
                 Assert.False(sdk.Mute("8109", "0", confId));
                 Assert.Null(sdk.GetAttendee("999"));
             }
@@ -205,6 +243,7 @@ namespace Tests.HotelManagement
                     finally
                     {
                         poll.Abort();
+                        Set(console, "_treeNodeID", "-20");
                     }
                 }, "PBXConnection", "127.0.0.1,9115,admin,pw,login");
             }

@@ -48,6 +48,10 @@ namespace Tests.HotelManagement
             }
         }
 
+        /// <summary>
+        /// A step that acts on the dialog once it is open; the act is posted, so that the driver's timer
+        /// goes on (and closes message boxes) while it runs.
+        /// </summary>
         private static Func<bool> On<T>(Action<T> act) where T : Form
         {
             return () =>
@@ -57,7 +61,7 @@ namespace Tests.HotelManagement
                 {
                     return false;
                 }
-                act(form);
+                form.BeginInvoke(act, form);
                 return true;
             };
         }

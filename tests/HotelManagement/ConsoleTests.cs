@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using HotelManagement;
@@ -22,6 +23,7 @@ namespace Tests.HotelManagement
                 {
                     FormLogin.LoginName = "admin";
                     FormLogin.LoginAuthority = "高级话务员JG";
+                    FormLogin.TrueName = "管理员";
                     Form console = create();
                     try
                     {
@@ -35,6 +37,8 @@ namespace Tests.HotelManagement
                         {
                             form.Dispose();
                         }
+                        // The phone-event listener is let go only by the console's exit, which asks first.
+                        ((IDisposable)console.GetType().GetField("httpListernerUrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(console)).Dispose();
                         console.Dispose();
                     }
                 });
@@ -64,26 +68,53 @@ namespace Tests.HotelManagement
             return Find<DataGridView>(console, "dgvExtension").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ExtensionNum"].Value));
         }
 
-        [Fact]
-        public void Explore()
+        private static Panel QueuedCall(Form console, string number)
         {
-            foreach (Func<Form> create in new Func<Form>[] { () => new FormMainOperator(), () => new FormMainOffice() })
+            return Find<Panel>(console, "panMenu").Controls.OfType<Panel>().FirstOrDefault(p => p.Name == number);
+        }
+
+        [Fact]
+        public void TheOperatorConsoleListsTheSeededRoomsAndDepartments()
+        {
+            AtConsole(() => new FormMainOperator(), (console, middleware) =>
             {
-                AtConsole(create, (console, middleware) =>
+                string[] seeded = { "8101", "8102", "8103", "8201", "8202", "8203" };
+                Assert.True(Pump(() => !seeded.Except(Rooms(console)).Any()), "rooms: " + string.Join(",", Rooms(console)));
+                TreeNode company = Find<TreeView>(console, "tvDepartment").Nodes["0"];
+                Assert.Equal("酒店", company.Nodes[0].Text.Trim());
+            });
+        }
+
+        [Fact]
+        public void TheOfficeConsoleQueuesACallAndTakesItOnClick()
+        {
+            AtConsole(() => new FormMainOffice(), (console, middleware) =>
+            {
+                middleware.Type("&Call&8101");
+                Assert.True(Pump(() => QueuedCall(console, "8101") != null), "the queued call is not listed");
+                Button answer = QueuedCall(console, "8101").Controls.OfType<Button>().Single();
+                Assert.Equal("接听", answer.Text);
+                answer.PerformClick();
+                Assert.True(Pump(() => middleware.Received("&&Transfer&&&&ALLClear&&8001,8101|")), "no transfer asked");
+            });
+        }
+
+        [Fact]
+        public void TheOfficeAnswerHotkeyTakesTheTopQueuedCall()
+        {
+            AtConsole(() => new FormMainOffice(), (console, middleware) =>
+            {
+                middleware.Type("&Call&8102");
+                middleware.Type("&Call&8103");
+                Assert.True(Pump(() => QueuedCall(console, "8102") != null && QueuedCall(console, "8103") != null), "the queued calls are not listed");
+                string top = Find<Panel>(console, "panMenu").Controls.OfType<Panel>().OrderBy(p => p.Top).First().Name;
+                foreach (string handler in new[] { "FormMainOperator_KeyDown", "FormMainOperator_KeyUp" })
                 {
-                    Pump(() => false);
-                    Console.WriteLine(console.GetType().Name + " rooms: " + string.Join(",", Rooms(console)));
-                    TreeView tree = Find<TreeView>(console, "tvDepartment");
-                    Console.WriteLine("tree: " + string.Join(",", tree.Nodes.Cast<TreeNode>().Select(n => n.Name + "=" + n.Text.Trim() + "(" + n.Nodes.Count + ")")));
-                    foreach (Control c in console.Controls.Find("toolStripStatusLabel1", true)) Console.WriteLine(c.Text);
-                    middleware.Type("&Call&8101");
-                    middleware.Type("&EMissed&8102");
-                    Pump(() => false);
-                    Console.WriteLine("panMenu: " + string.Join(",", Find<Panel>(console, "panMenu").Controls.Cast<Control>().Select(c => c.Name)));
-                    Console.WriteLine("panCallMissed: " + string.Join(",", Find<Panel>(console, "panCallMissed").Controls.Cast<Control>().Select(c => c.Name)));
-                    Console.WriteLine("forms: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
-                });
-            }
+                    console.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(console, new object[] { console, new KeyEventArgs(Keys.F12) });
+                }
+                Assert.True(Pump(() => middleware.Received("&&Transfer&&&&ALLClear&&8001," + top + "|")), "the top call was not taken");
+            });
         }
     }
 }

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using HotelManagement;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
+using TELSALIA.BillCommon.BusinessLogic.Common;
 using Xunit;
 
 namespace Tests.HotelManagement
@@ -89,6 +91,46 @@ namespace Tests.HotelManagement
                     }
                 });
                 Assert.True(middleware.WaitFor("connected"));
+            }
+        }
+
+        [Fact]
+        public void TheServerSetupSavesTheMiddlewareAddressAndKeepsTheDatabase()
+        {
+            string ip = CommMethod.GetConfigValue("TCPIP"), port = CommMethod.GetConfigValue("TCPPort"), cn = CommMethod.GetConfigValue("ConnectionString");
+            try
+            {
+                RoomDialogDriver.OnUiThread(() =>
+                {
+                    using (FormLogin login = new FormLogin())
+                    {
+                        login.Show();
+                        RoomDialogDriver ui = new RoomDialogDriver();
+                        ui.Run(() => RoomDialogDriver.Press(login, "btnServerSetup_Click"), () =>
+                        {
+                            FormServerSetup setup = RoomDialogDriver.Find<FormServerSetup>();
+                            if (setup == null)
+                            {
+                                return false;
+                            }
+                            Assert.Equal("3307", setup.Controls.Find("numPort", true)[0].Text);
+                            RoomDialogDriver.Set(setup, "txtTCPIP", "localhost");
+                            ((NumericUpDown)setup.Controls.Find("numTCPPort", true)[0]).Value = 9130;
+                            ((Button)setup.Controls.Find("btnOK", true)[0]).PerformClick();
+                            return true;
+                        });
+                        Assert.Equal(new[] { "修改成功" }, ui.Messages);
+                    }
+                });
+                Assert.Equal("localhost", CommMethod.GetConfigValue("TCPIP"));
+                Assert.Equal("9130", CommMethod.GetConfigValue("TCPPort"));
+                Assert.True(new DbConnectionStringBuilder { ConnectionString = cn }.EquivalentTo(new DbConnectionStringBuilder { ConnectionString = CommMethod.GetConfigValue("ConnectionString") }));
+            }
+            finally
+            {
+                CommMethod.SetConfigValue("TCPIP", ip);
+                CommMethod.SetConfigValue("TCPPort", port);
+                CommMethod.SetConfigValue("ConnectionString", cn);
             }
         }
     }

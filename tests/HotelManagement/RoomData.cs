@@ -23,10 +23,6 @@ namespace Tests.HotelManagement
             Room("T703", "李四", "住干净", "入住", null);
             Sql("delete from d_CallRecord where ExtensionNum in ('T701','T702','T703')");
             Sql("delete from d_WakeRecord where ExtensionNum in ('T701','T702','T703')");
-            string err;
-            // The state and grade a room takes at check-out (the mirror of FTDZ_/FJDZ_CheckIn_Wineshop).
-            new AppConfigManager().Update(new AppConfig { ItemKey = "FTDZ_CheckOut_Wineshop", ItemValue = "空脏房" }, out err);
-            new AppConfigManager().Update(new AppConfig { ItemKey = "FJDZ_CheckOut_Wineshop", ItemValue = "内线" }, out err);
         }
 
         private static void Room(string num, string guest, string state, string reserved, DateTime? wake)

@@ -39,6 +39,7 @@ namespace Tests.HotelManagement
         public void Run(Action open, params Func<bool>[] steps)
         {
             int step = 0;
+            HashSet<Form> shown = new HashSet<Form>();
             DateTime end = DateTime.Now.AddSeconds(20);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
@@ -51,6 +52,10 @@ namespace Tests.HotelManagement
                         form.Close();
                         return;
                     }
+                }
+                foreach (Form form in Application.OpenForms)
+                {
+                    shown.Add(form);
                 }
                 if (step < steps.Length && steps[step]())
                 {
@@ -73,6 +78,11 @@ namespace Tests.HotelManagement
             {
                 timer.Stop();
                 timer.Dispose();
+                // The callers never dispose their dialogs; left to the finalizer they stall Mono's shutdown.
+                foreach (Form form in shown.Where(f => f.Modal || !f.Visible))
+                {
+                    form.Dispose();
+                }
             }
             Assert.True(step == steps.Length, "stopped at step " + step + "; messages: " + string.Join(" / ", Messages));
         }

@@ -36,7 +36,7 @@ namespace Tests.HotelManagement
         }
 
         /// <summary>
-        /// A step that waits for the dialog and acts on it.
+        /// A step that waits for the dialog and then acts on it.
         /// </summary>
         private static Func<bool> On<T>(Action<T> act) where T : Form
         {
@@ -47,7 +47,8 @@ namespace Tests.HotelManagement
                 {
                     return false;
                 }
-                act(form);
+                // Run after this tick, so that a message box the action opens meets the next ticks.
+                form.BeginInvoke(act, form);
                 return true;
             };
         }
@@ -91,6 +92,7 @@ namespace Tests.HotelManagement
             Employee room = RoomData.Get("T701");
             Assert.Equal("退房", room.ReservedFile);
             Assert.Equal("", room.EmployeeName);
+            // The seed's FTDZ_CheckOut_Wineshop and FJDZ_CheckOut_Wineshop.
             Assert.Equal("空脏房", room.RoomState);
             Assert.Equal("内线", room.ExtensionGrade);
             Assert.NotNull(room.CheckOutDate);
@@ -124,6 +126,7 @@ namespace Tests.HotelManagement
                 RoomDialogDriver ui = new RoomDialogDriver();
                 Open(desk, "btnCheckOut_Click", "T701", ui,
                     On<FormMainCheckOut>(f => middleware.Dispose()),
+                    On<FormMainCheckOut>(f => RoomDialogDriver.Click(f, "tsbSave")),
                     CloseAfter<FormMainCheckOut>(ui, "计费管理端关闭，请检查"));
             });
             Assert.Equal("入住", RoomData.Get("T701").ReservedFile);
@@ -274,7 +277,7 @@ namespace Tests.HotelManagement
         {
             RoomData.Reset();
             string err;
-            new WakeRecordManager().Add(new WakeRecord { ExtensionNum = "T701", EmployeeName = "张三", WakeDate = DateTime.Today.AddHours(7), WakeResult = "未接", ReservedFile = "" }, out err);
+            Assert.Equal(0, new WakeRecordManager().Add(new WakeRecord { ExtensionNum = "T701", EmployeeName = "张三", WakeDate = DateTime.Today.AddHours(7), WakeResult = "未接", ReservedFile = "" }, out err));
             using (MiddlewareProcess middleware = new MiddlewareProcess())
             {
                 AtHotelDesk(middleware, desk =>

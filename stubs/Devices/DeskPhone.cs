@@ -45,44 +45,38 @@ namespace Devices
 
         public void Start()
         {
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            new Thread(() => Serve(listener)) { IsBackground = true }.Start();
+            new HttpServer(port, "text/html", Serve).Start();
             new Thread(SendEvents) { IsBackground = true }.Start();
             Program.Log("phone " + extension + " listening on 127.0.0.1:" + port + ", events to " + listenerUrl);
         }
 
-        private void Serve(HttpListener listener)
+        private string Serve(string method, string target, Dictionary<string, string> headers, string body, out int status)
         {
-            while (true)
+            string auth;
+            headers.TryGetValue("Authorization", out auth);
+            if (auth != authorization)
             {
-                HttpListenerContext context = listener.GetContext();
-                string rawUrl = context.Request.RawUrl;
-                int index = rawUrl.IndexOf("key=");
-                string keys = index < 0 ? "" : Uri.UnescapeDataString(rawUrl.Substring(index + 4));
-                if (context.Request.Headers["Authorization"] != authorization)
-                {
-                    Program.Log("refused (wrong user or password) " + rawUrl);
-                    context.Response.StatusCode = 401;
-                }
-                else if (!context.Request.Url.AbsolutePath.StartsWith("/servlet"))
-                {
-                    context.Response.StatusCode = 404;
-                }
-                else
-                {
-                    lock (calls)
-                    {
-                        foreach (string key in keys.StartsWith("number=") ? new[] { keys } : keys.Split(';'))
-                        {
-                            Program.Log("key " + key);
-                            Press(key);
-                        }
-                    }
-                }
-                context.Response.Close();
+                Program.Log("refused (wrong user or password) " + target);
+                status = 401;
+                return "Unauthorized";
             }
+            if (!target.StartsWith("/servlet?"))
+            {
+                status = 404;
+                return "Not Found";
+            }
+            int index = target.IndexOf("key=");
+            string keys = index < 0 ? "" : Uri.UnescapeDataString(target.Substring(index + 4));
+            lock (calls)
+            {
+                foreach (string key in keys.StartsWith("number=") ? new[] { keys } : keys.Split(';'))
+                {
+                    Program.Log("key " + key);
+                    Press(key);
+                }
+            }
+            status = 200;
+            return "OK";
         }
 
         private void Press(string key)

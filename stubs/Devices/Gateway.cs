@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace Devices
 {
@@ -48,67 +45,17 @@ namespace Devices
 
         public void Start()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client = listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
+            new HttpServer(port, "text/xml", Serve).Start();
             Program.Log("gateway listening on 127.0.0.1:" + port);
         }
 
-        private void Serve(TcpClient client)
+        private string Serve(string method, string target, Dictionary<string, string> headers, string body, out int status)
         {
-            try
-            {
-                using (client)
-                {
-                    NetworkStream stream = client.GetStream();
-                    string head = "";
-                    while (!head.Contains("\r\n\r\n"))
-                    {
-                        int b = stream.ReadByte();
-                        if (b < 0)
-                        {
-                            return;
-                        }
-                        head += (char)b;
-                    }
-                    int length = 0;
-                    foreach (string header in head.Split(new[] { "\r\n" }, StringSplitOptions.None))
-                    {
-                        if (header.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase))
-                        {
-                            length = int.Parse(header.Substring(15).Trim());
-                        }
-                    }
-                    byte[] body = new byte[length];
-                    for (int read = 0; read < length;)
-                    {
-                        int count = stream.Read(body, read, length - read);
-                        if (count <= 0)
-                        {
-                            break;
-                        }
-                        read += count;
-                    }
-                    string form = Encoding.UTF8.GetString(body);
-                    string[] request = head.Split(' ');
-                    Program.Log("received " + request[0] + " " + request[1] + " " + form.TrimEnd());
-                    string xml = Answer(request[0] == "POST" && request[1] == "/xml", form);
-                    byte[] reply = Encoding.UTF8.GetBytes(string.Format("HTTP/1.1 200 OK\r\nContent-Type: text/xml\r\nContent-Length: {0}\r\nConnection: close\r\n\r\n{1}", Encoding.UTF8.GetByteCount(xml), xml));
-                    stream.Write(reply, 0, reply.Length);
-                    Program.Log("answered " + xml);
-                }
-            }
-            catch (Exception ex)
-            {
-                Program.Log("error " + ex.Message);
-            }
+            Program.Log("received " + method + " " + target + " " + body.TrimEnd());
+            string xml = Answer(method == "POST" && target == "/xml", body);
+            Program.Log("answered " + xml);
+            status = 200;
+            return xml;
         }
 
         private string Answer(bool isXmlPath, string form)

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -45,42 +41,30 @@ namespace Devices
 
         public void Start()
         {
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/uc/");
-            listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    HttpListenerContext context = listener.GetContext();
-                    string text;
-                    using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                    {
-                        text = reader.ReadToEnd();
-                    }
-                    string path = context.Request.Url.AbsolutePath.Substring(4);
-                    Program.Log("received " + path + " " + text);
-                    object reply;
-                    try
-                    {
-                        lock (conferences)
-                        {
-                            reply = Answer(path, JObject.Parse(text));
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        reply = Result("400", ex.Message);
-                    }
-                    string json = JsonConvert.SerializeObject(reply);
-                    Program.Log("answered " + json);
-                    byte[] bytes = Encoding.UTF8.GetBytes(json);
-                    context.Response.ContentType = "application/json;charset=UTF-8";
-                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    context.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
+            new HttpServer(port, "application/json;charset=UTF-8", Serve).Start();
             Program.Log("uc server listening on 127.0.0.1:" + port);
+        }
+
+        private string Serve(string method, string target, Dictionary<string, string> headers, string body, out int status)
+        {
+            string path = target.StartsWith("/uc/") ? target.Substring(4) : target;
+            Program.Log("received " + path + " " + body);
+            object reply;
+            try
+            {
+                lock (conferences)
+                {
+                    reply = Answer(path, JObject.Parse(body));
+                }
+            }
+            catch (Exception ex)
+            {
+                reply = Result("400", ex.Message);
+            }
+            string json = JsonConvert.SerializeObject(reply);
+            Program.Log("answered " + json);
+            status = 200;
+            return json;
         }
 
         private object Answer(string path, JObject request)

@@ -30,6 +30,8 @@ namespace Middleware
                 answer = args[1];
             }
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            // A restarted stand-in may bind while the last run's connections are still in TIME_WAIT.
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             Log("listening on 127.0.0.1:" + port);
             Thread accept = new Thread(delegate ()

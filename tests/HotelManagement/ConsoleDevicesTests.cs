@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,13 +22,23 @@ namespace Tests.HotelManagement
     /// </summary>
     public class ConsoleDevicesTests
     {
-        private const string Listener = "http://127.0.0.1:39691/";
+        /// <summary>
+        /// A phone-event listener URL on a free port.
+        /// </summary>
+        private static string NewListener()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return "http://127.0.0.1:" + port + "/";
+        }
 
         /// <summary>
-        /// Shows a console of the kind with these AppConfig rows (put back afterwards), runs the body on its UI thread
-        /// and stops the console's phone-event listener and polling threads.
+        /// Shows a console of the kind with its phone-event listener on the URL and these AppConfig rows (put back
+        /// afterwards), runs the body on its UI thread and stops the console's listener and polling threads.
         /// </summary>
-        private static void ShowConsole<T>(Action<T> body, params string[] appConfig) where T : Form, new()
+        private static void ShowConsole<T>(string listenerUrl, Action<T> body, params string[] appConfig) where T : Form, new()
         {
             AppConfigManager manager = new AppConfigManager();
             Dictionary<string, string> kept = new Dictionary<string, string>();
@@ -37,7 +49,7 @@ namespace Tests.HotelManagement
                 manager.Update(new AppConfig { ItemKey = appConfig[i], ItemValue = appConfig[i + 1] }, out error);
             }
             string listener = CommMethod.GetConfigValue("HttpListenerUrl");
-            CommMethod.SetConfigValue("HttpListenerUrl", Listener);
+            CommMethod.SetConfigValue("HttpListenerUrl", listenerUrl);
             FormLogin.LoginName = "admin";
             FormLogin.TrueName = "管理员";
             FormLogin.LoginAuthority = "高级话务员JG";
@@ -122,14 +134,17 @@ namespace Tests.HotelManagement
         [Fact]
         public void TheOperatorDialsAnswersAndHangsUpOnTheDeskPhoneAndFollowsItsEvents()
         {
-            using (DeviceProcess phone = new DeviceProcess("phone", "port=9111", "listener=" + Listener, "ext=8001"))
+            string listener = NewListener();
+            using (DeviceProcess phone = new DeviceProcess("phone", "port=9111", "listener=" + listener, "ext=8001"))
             {
-                ShowConsole<FormMainOperator>(console =>
+                ShowConsole<FormMainOperator>(listener, console =>
                 {
                     Find<TextBox>(console, "txtCall").Text = "8101";
                     Find<Button>(console, "btnCallOut").PerformClick();
                     Assert.True(Pump(() => CallState(console, "8101") == "外呼"), "the outgoing call did not reach the call list");
-                    Assert.Equal(new[] { "key X", "key 8", "key 1", "key 0", "key 1", "key OK" }, phone.Log.Where(l => l.StartsWith("key ")));
+                    // Besides the keys, the console pings the phone (key X) as it starts.
+                    Func<IEnumerable<string>> keys = () => phone.Log.Where(l => l.StartsWith("key ") && l != "key X");
+                    Assert.Equal(new[] { "key 8", "key 1", "key 0", "key 1", "key OK" }, keys());
                     phone.Tell("answer");
                     Assert.True(Pump(() => CallState(console, "8101") == "已建立通话"));
                     Find<Button>(console, "btnHangup").PerformClick();
@@ -139,7 +154,7 @@ namespace Tests.HotelManagement
                     Assert.True(Pump(() => CallState(console, "8102") == "呼入"));
                     Find<Button>(console, "btnAnswer").PerformClick();
                     Assert.True(Pump(() => CallState(console, "8102") == "已建立通话"));
-                    Assert.Equal(new[] { "key CALLEND", "key ENTER" }, phone.Log.Where(l => l.StartsWith("key ")).Skip(6));
+                    Assert.Equal(new[] { "key CALLEND", "key ENTER" }, keys().Skip(5));
                 });
             }
         }
@@ -149,7 +164,7 @@ namespace Tests.HotelManagement
         {
             using (DeviceProcess gateway = new DeviceProcess("gateway", "port=9114", "pass=secret", "line=3", "ipext=8001,8002"))
             {
-                ShowConsole<FormMainOperator>(console =>
+                ShowConsole<FormMainOperator>(NewListener(), console =>
                 {
                     Set(console, "PBXConnection", "127.0.0.1,9114,smdr,secret");
                     gateway.Tell("call 8001 8101 65");
@@ -176,24 +191,26 @@ namespace Tests.HotelManagement
             {
                 using (DeviceProcess uc = new DeviceProcess("uc", "port=9113"))
                 {
-                    ShowConsole<FormMainOffice>(console =>
+                    ShowConsole<FormMainOffice>(NewListener(), console =>
                     {
                         TreeView tree = Find<TreeView>(console, "tvDepartment");
                         Find<TextBox>(console, "txtCall").Text = "8101";
                         Call(console, "btnConferenceM_Click", new Button { Name = "btnMeeting_M" }, EventArgs.Empty);
-                        Assert.True(Pump(() => tree.Nodes.Find("M1001", true).Length == 1), "the conference did not show in the tree");
+                        List<string> conferences = (List<string>)Get(console, "listConfId");
+                        Assert.True(Pump(() => conferences.Count == 1 && tree.Nodes.Find("M" + conferences[0], true).Length == 1), "the conference did not show in the tree");
+                        string confId = conferences[0];
 
-                        Set(console, "_treeNodeID", "M1001");
+                        Set(console, "_treeNodeID", "M" + confId);
                         ((List<string>)Get(console, "listExt")).Add("8102");
                         Call(console, "ThreadMethodPlus");
                         Call(console, "ThreadMethodSilence", new Button { Name = "8101", Text = "8101\r\n\r\n会议中" });
                         Call(console, "ThreadMethodCut", new Button { Name = "8102", Text = "8102\r\n\r\n会议中" });
                         HUAWEIUCeSDK sdk = (HUAWEIUCeSDK)Get(console, "_HUAWEIUCeSDK");
-                        Assert.Equal(new[] { "8101 3", "8102 2" }, sdk.GetAttendee("1001").Select(a => a.cee + " " + a.status));
+                        Assert.Equal(new[] { "8101 3", "8102 2" }, sdk.GetAttendee(confId).Select(a => a.cee + " " + a.status));
                         Set(console, "_treeNodeID", "-20");
 
-                        uc.Tell("end 1001");
-                        Assert.True(Pump(() => tree.Nodes.Find("M1001", true).Length == 0), "the ended conference stayed in the tree");
+                        uc.Tell("end " + confId);
+                        Assert.True(Pump(() => tree.Nodes.Find("M" + confId, true).Length == 0), "the ended conference stayed in the tree");
                     }, "TFJPBXBrand", "华为");
                 }
             }
@@ -206,9 +223,9 @@ namespace Tests.HotelManagement
         [Fact]
         public void TheUcClientFailsWithoutALoginAndOnUnknownMembersOrConferences()
         {
-            using (new DeviceProcess("uc", "port=9113", "user=uc", "pass=pw"))
+            using (new DeviceProcess("uc", "port=9116", "user=uc", "pass=pw"))
             {
-                HUAWEIUCeSDK sdk = new HUAWEIUCeSDK { IPAddressPort = "127.0.0.1:9113", UserName = "uc", PassWord = "pw", DispatcherNum = "8001" };
+                HUAWEIUCeSDK sdk = new HUAWEIUCeSDK { IPAddressPort = "127.0.0.1:9116", UserName = "uc", PassWord = "pw", DispatcherNum = "8001" };
                 string confId;
                 Assert.False(sdk.Exhale(new List<string> { "8101" }, out confId), "a request before the login was served");
                 sdk.Initialization();
@@ -227,7 +244,7 @@ namespace Tests.HotelManagement
                 pbx.Tell("call 8101 8102");
                 pbx.Tell("call 8103 013800000000");
                 Assert.True(pbx.WaitFor("told call 8103"));
-                ShowConsole<FormMainOffice>(console =>
+                ShowConsole<FormMainOffice>(NewListener(), console =>
                 {
                     Panel tile = new Panel();
                     tile.Controls.Add(new Label { Name = "label_ALL" });
@@ -254,7 +271,7 @@ namespace Tests.HotelManagement
         {
             using (DeviceProcess cti = new DeviceProcess("cti", "port=9112"))
             {
-                ShowConsole<FormMainOperator>(console =>
+                ShowConsole<FormMainOperator>(NewListener(), console =>
                 {
                     Assert.True(Pump(() => cti.WaitFor("connected")), "the console did not connect to the CTI server");
                     cti.Tell("call 8101 8102");

@@ -7,6 +7,7 @@ using HotelManagement;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;
+using Tests.Stubs;
 using Xunit;
 
 namespace Tests.HotelManagement
@@ -16,6 +17,11 @@ namespace Tests.HotelManagement
     /// </summary>
     public class ConsoleDialogTests
     {
+        /// <summary>
+        /// The desk phone stand-in (stubs/Devices) of these tests.
+        /// </summary>
+        private const string Phone = "127.0.0.1:9117";
+
         /// <summary>
         /// Runs the body with a console of the kind, the settings given (put back afterwards) and user admin.
         /// </summary>
@@ -100,7 +106,7 @@ namespace Tests.HotelManagement
         [Fact]
         public void ExtConfigSavesThePhoneAndTheConsolePressesTheModeKey()
         {
-            using (DeskPhone phone = new DeskPhone())
+            using (DeviceProcess phone = new DeviceProcess("phone", "port=9117"))
             {
                 AtConsole<FormMainOperator>(console =>
                 {
@@ -109,15 +115,16 @@ namespace Tests.HotelManagement
                         On<FormExtConfig>(f => { RoomDialogDriver.Set(f, "txtPhoneIPAddress", ""); RoomDialogDriver.Click(f, "tsbSave"); }),
                         On<FormExtConfig>(f =>
                         {
-                            RoomDialogDriver.Set(f, "txtPhoneIPAddress", DeskPhone.Address);
+                            RoomDialogDriver.Set(f, "txtPhoneIPAddress", Phone);
                             RoomDialogDriver.Set(f, "txtExtensionNum", "8002");
                             RoomDialogDriver.Set(f, "cbPhoneMode", "HEADSET");
                             RoomDialogDriver.Click(f, "tsbSave");
                         }));
                     Assert.Equal(new[] { "话机IP地址不能为空", "保存成功" }, ui.Messages);
                     Assert.Equal("8002", console.Controls.Find("lblCallNumber", true)[0].Text);
-                }, "PhoneIPAddress", DeskPhone.Address, "ExtensionNum", "8001", "PhoneMode", "");
-                Assert.Equal(new[] { "HEADSET", "X" }, phone.Keys);
+                }, "PhoneIPAddress", Phone, "PhoneUserName", "admin", "PhonePassWord", "admin", "ExtensionNum", "8001", "PhoneMode", "");
+                Assert.True(phone.WaitFor("key X"));
+                Assert.Equal(new[] { "key HEADSET", "key X" }, phone.Log.Where(l => l.StartsWith("key ")));
             }
         }
 
@@ -213,7 +220,7 @@ namespace Tests.HotelManagement
         [Fact]
         public void SearchFindsAnExtensionByPinyinAndTheOfficeConsoleDialsIt()
         {
-            using (DeskPhone phone = new DeskPhone())
+            using (DeviceProcess phone = new DeviceProcess("phone", "port=9117"))
             {
                 AtConsole<FormMainOffice>(console =>
                 {
@@ -222,9 +229,9 @@ namespace Tests.HotelManagement
                     ui.Run(() => Call(console, "FormMainOperator_KeyDown", console, new KeyEventArgs(Keys.Control | Keys.Z)),
                         On<FormSearch>(f => { RoomDialogDriver.Set(f, "txtSearch", "zj"); Press(f, "btnCall"); }));
                     Assert.Empty(ui.Messages);
-                }, "PhoneIPAddress", DeskPhone.Address);
-                Assert.Single(phone.Keys);
-                Assert.StartsWith("number=8001&outgoing_uri=", phone.Keys[0]);
+                }, "PhoneIPAddress", Phone, "PhoneUserName", "admin", "PhonePassWord", "admin");
+                Assert.True(phone.WaitFor("key number=8001&outgoing_uri="));
+                Assert.Single(phone.Log.Where(l => l.StartsWith("key ")));
             }
         }
 

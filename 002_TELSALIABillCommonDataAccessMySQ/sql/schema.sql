@@ -200,7 +200,7 @@ INSERT INTO AppConfig (ItemKey, ItemValue) VALUES
   ('CFCS_Wineshop', '3'), ('JGSJ_Wineshop', '5'), ('SafeNetNumber', ''),
   ('IsNightTrial', 'false'), ('NightTrialTime', '02:00:00,03:00:00'), ('NightTrialStatus', '正常抛账'),
   ('NightTrialManually', 'false'),
-  ('AttendantPrefix', ''), ('WakePBXConnection', '127.0.0.1,9104,smdr,admin'), ('PBXConnection', '127.0.0.1,9105,admin,admin,login'),
+  ('AttendantPrefix', ''), ('WakePBXConnection', ''), ('PBXConnection', ''),
   ('IsTransferPrompt', 'false'), ('TransferPromptTime', '5'), ('IsAntiHarass', 'false'),
   ('LocalAreaName', '北京'), ('ServiceNumber', '8001'), ('BusyNumber', '');
 

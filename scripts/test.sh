@@ -18,4 +18,16 @@ dotnet build HotelManagement.sln -nologo -v q
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd tests/bin/Debug
-xvfb-run -a mono "$runner" Tests.dll -noshadow -parallel none
+# Mono's WinForms under Xvfb now and then dies in native code (SIGSEGV, exit 134) or hangs; such a run is
+# not a test result, so it is run once more (a failed test, exit 1, is not retried).
+for try in 1 2; do
+  rc=0
+  timeout 600 xvfb-run -a mono "$runner" Tests.dll -noshadow -parallel none || rc=$?
+  case $rc in
+    124|134|137|139) echo "test run ended by the runtime (exit $rc); running it again" ;;
+    *) exit $rc ;;
+  esac
+  pkill -f 'xunit.console.exe|Middleware.exe|Devices.exe|PhoneSystemStandIn.exe' || true; sleep 2
+  bash "$top/scripts/db.sh"
+done
+exit $rc

@@ -56,6 +56,8 @@ namespace Middleware
             {
                 Broadcast(line);
             }
+            // With nothing more to type (e.g. started in the background), it goes on serving.
+            accept.Join();
         }
 
         /// <summary>

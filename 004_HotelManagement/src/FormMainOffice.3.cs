@@ -86,9 +86,9 @@ namespace HotelManagement
             string str = CommMethod.GetConfigValue("FastButton");
             if (string.IsNullOrEmpty(str))
             {
-                // The default holds ten empty "name,number" pairs separated by ‖.
-                CommMethod.SetConfigValue("FastButton", ",‖,‖,‖,‖,‖,‖,‖,‖,‖,");
-                str = ",‖,‖,‖,‖,‖,‖,‖,‖,‖,";
+                // The default holds sixteen empty "name,number" pairs separated by ‖, one a speed-dial panel.
+                CommMethod.SetConfigValue("FastButton", ",‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,");
+                str = ",‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,‖,";
             }
             _FastButton = str;
 

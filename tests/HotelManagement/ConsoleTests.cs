@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using HotelManagement;
+using TELSALIA.BillCommon.BusinessLogic.Common;
 using Xunit;
 
 namespace Tests.HotelManagement
@@ -115,6 +116,25 @@ namespace Tests.HotelManagement
                 }
                 Assert.True(Pump(() => middleware.Received("&&Transfer&&&&ALLClear&&8001," + top + "|")), "the top call was not taken");
             });
+        }
+
+        [Fact]
+        public void TheOfficeConsoleDrawsItsSixteenSpeedDialPanelsFromTheDefault()
+        {
+            string saved = CommMethod.GetConfigValue("FastButton");
+            CommMethod.SetConfigValue("FastButton", "");
+            try
+            {
+                AtConsole(() => new FormMainOffice(), (console, middleware) =>
+                {
+                    Assert.Equal(16, CommMethod.GetConfigValue("FastButton").Split('‖').Length);
+                    Assert.NotEmpty(Find<Panel>(console, "panFast16").Controls.Find("Name15", true));
+                });
+            }
+            finally
+            {
+                CommMethod.SetConfigValue("FastButton", saved);
+            }
         }
     }
 }

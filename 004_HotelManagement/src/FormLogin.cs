@@ -394,7 +394,7 @@ namespace HotelManagement
                 case "国内长途":
                     return "DDD";
                 case "市话":
-                    return "local";
+                    return "Local";
                 case "内线":
                     return "Inside";
                 case "限制外线呼入":

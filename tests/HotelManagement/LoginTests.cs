@@ -133,5 +133,14 @@ namespace Tests.HotelManagement
                 CommMethod.SetConfigValue("ConnectionString", cn);
             }
         }
+
+        [Fact]
+        public void EnglishLabelsOfGradesLanguagesAndRoomStatesMapBackToTheStoredValues()
+        {
+            foreach (string stored in new[] { "国际长途", "国内长途", "市话", "内线", "限制外线呼入", "全部限制", "中文", "英文", "日文", "空可卖", "空脏房", "空干净", "住干净", "住脏房", "维修房" })
+            {
+                Assert.Equal(stored, FormLogin.GetTypeC(FormLogin.GetTypeE(stored)));
+            }
+        }
     }
 }

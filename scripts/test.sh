@@ -27,7 +27,7 @@ for try in 1 2; do
     124|134|137|139) echo "test run ended by the runtime (exit $rc); running it again" ;;
     *) exit $rc ;;
   esac
-  pkill -f 'xunit.console.exe|Middleware.exe|Devices.exe|PhoneSystemStandIn.exe' || true; sleep 2
+  pkill -f "$top/stubs/" || true; sleep 2  # stand-ins this checkout's tests started
   bash "$top/scripts/db.sh"
 done
 exit $rc

@@ -44,8 +44,9 @@ namespace HotelManagement
             }
             try
             {
-                DataTable dt = adminManager.GetDataTable(string.Format(" UserName='{0}' and PassWord='{1}'", _loginName.Replace("'", "''"), strLogPass.Replace("'", "''")));
-                if (dt == null || dt.Rows.Count <= 0)
+                // The typed password is compared here, not put into the SQL text.
+                DataTable dt = adminManager.GetDataTable(string.Format(" UserName='{0}'", _loginName.Replace("'", "''")));
+                if (dt == null || dt.Rows.Count <= 0 || Convert.ToString(dt.Rows[0]["PassWord"]) != strLogPass)
                 {
                     MessageClass.ShowMessages("密码错误");
                     return;

@@ -856,23 +856,27 @@ namespace HotelManagement
             // controls as down. An unset TCPPort gives port 0.
             if (tcpBaseClient.Init(localEndPoint, CommMethod.GetConfigValue("TCPIP"), port, Encoding.UTF8) == 0)
             {
-                JDControlState(true);
-                tcpBaseClient.StartReceive(2048);
-                // Any node but the personal directory ("C…") enables list and block display. The
-                // personal directory disables both choices.
-                if (tvDepartment.SelectedNode != null && !tvDepartment.SelectedNode.Name.Contains("C"))
+                // The controls are set on the UI thread, which may still be laying out the form.
+                this.Invoke((EventHandler)delegate
                 {
-                    rbLB_CheckedChanged(null, null);
-                }
-                else
-                {
-                    rbLB.Enabled = false;
-                    rbKZ.Enabled = false;
-                }
+                    JDControlState(true);
+                    tcpBaseClient.StartReceive(2048);
+                    // Any node but the personal directory ("C…") enables list and block display. The
+                    // personal directory disables both choices.
+                    if (tvDepartment.SelectedNode != null && !tvDepartment.SelectedNode.Name.Contains("C"))
+                    {
+                        rbLB_CheckedChanged(null, null);
+                    }
+                    else
+                    {
+                        rbLB.Enabled = false;
+                        rbKZ.Enabled = false;
+                    }
+                });
             }
             else
             {
-                JDControlState(false);
+                this.Invoke((EventHandler)delegate { JDControlState(false); });
             }
         }
 

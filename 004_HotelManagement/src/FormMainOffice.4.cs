@@ -137,19 +137,24 @@ namespace HotelManagement
         #region 会议管理
         public void loadMobil()
         {
-            if (CommMethod.Ping(ipaddress))
+            bool reached = CommMethod.Ping(ipaddress);
+            // The status strip is laid out by the UI thread, so it is changed there.
+            this.Invoke((EventHandler)delegate
             {
-                tsslPBXState.ToolTipText = "正常";
-                ComponentResourceManager resources = new ComponentResourceManager(typeof(FormMainOperator));
-                tsslPBXState.Image = (Image)resources.GetObject("tsslPBXState.Image");
+                if (reached)
+                {
+                    tsslPBXState.ToolTipText = "正常";
+                    ComponentResourceManager resources = new ComponentResourceManager(typeof(FormMainOperator));
+                    tsslPBXState.Image = (Image)resources.GetObject("tsslPBXState.Image");
 
-            }
-            else
-            {
-                tsslPBXState.ToolTipText = "异常";
-                tsslPBXState.Image = Properties.Resources.业务预警;
+                }
+                else
+                {
+                    tsslPBXState.ToolTipText = "异常";
+                    tsslPBXState.Image = Properties.Resources.业务预警;
 
-            }
+                }
+            });
             //加载手机信息
             MobilareaManager mobilareaM = new MobilareaManager();
 
@@ -272,7 +277,10 @@ namespace HotelManagement
 
                         IntPtr foreground;
                         try { foreground = GetForegroundWindow(); } catch (DllNotFoundException) { foreground = Form.ActiveForm != null ? Form.ActiveForm.Handle : IntPtr.Zero; }
-                        if (foreground != this.Handle && foreground != _formSearch.Handle && foreground != _formCtrlF.Handle)
+                        bool outside = false;
+                        // Reading Handle makes a dialog's window if it has none yet, which is done on the UI thread.
+                        button1.Invoke(new EventHandler(delegate { outside = foreground != this.Handle && foreground != _formSearch.Handle && foreground != _formCtrlF.Handle; }));
+                        if (outside)
                         //如果弹窗的触发不是程序中的话
                         {
                             button1.Invoke(new EventHandler(delegate

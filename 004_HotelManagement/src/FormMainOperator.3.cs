@@ -550,24 +550,28 @@ namespace HotelManagement
             // receiving start, with a 2048-byte buffer.
             if (tcpBaseClient.Init(null, TELSALIA.BillCommon.BusinessLogic.Common.CommMethod.GetConfigValue("TCPIP"), tcpPort, Encoding.UTF8) == 0)
             {
-                JDControlState(true);
+                // The controls are set on the UI thread, which may still be laying out the form.
+                this.Invoke((EventHandler)delegate
+                {
+                    JDControlState(true);
 
-                tcpBaseClient.StartReceive(2048);
-                // "-1" is the personal contacts root built in ttread. When it is selected, both
-                // display toggles are disabled instead of loading the block view.
-                if (tvDepartment.SelectedNode.Name != "-1")
-                {
-                    rbKZ_CheckedChanged(null, null);
-                }
-                else
-                {
-                    rbLB.Enabled = false;
-                    rbKZ.Enabled = false;
-                }
+                    tcpBaseClient.StartReceive(2048);
+                    // "-1" is the personal contacts root built in ttread. When it is selected, both
+                    // display toggles are disabled instead of loading the block view.
+                    if (tvDepartment.SelectedNode.Name != "-1")
+                    {
+                        rbKZ_CheckedChanged(null, null);
+                    }
+                    else
+                    {
+                        rbLB.Enabled = false;
+                        rbKZ.Enabled = false;
+                    }
+                });
             }
             else
             {
-                JDControlState(false);
+                this.Invoke((EventHandler)delegate { JDControlState(false); });
             }
         }
 
@@ -702,17 +706,22 @@ namespace HotelManagement
         {
             #region 加载运行监控 客服坐席和员工资料
             //运行监控界面数据绑定服务器状态
-            if (TELSALIA.BillCommon.BusinessLogic.Common.CommMethod.Ping(ipaddress))
+            bool reached = TELSALIA.BillCommon.BusinessLogic.Common.CommMethod.Ping(ipaddress);
+            // The status strip is laid out by the UI thread, so it is changed there.
+            this.Invoke((EventHandler)delegate
             {
-                tsslPBXState.ToolTipText = "正常";
-                ComponentResourceManager resources = new ComponentResourceManager(typeof(FormMainOperator));
-                this.tsslPBXState.Image = ((System.Drawing.Image)(resources.GetObject("tsslPBXState.Image")));
-            }
-            else
-            {
-                tsslPBXState.ToolTipText = "异常";
-                this.tsslPBXState.Image = global::HotelManagement.Properties.Resources.业务预警;
-            }
+                if (reached)
+                {
+                    tsslPBXState.ToolTipText = "正常";
+                    ComponentResourceManager resources = new ComponentResourceManager(typeof(FormMainOperator));
+                    this.tsslPBXState.Image = ((System.Drawing.Image)(resources.GetObject("tsslPBXState.Image")));
+                }
+                else
+                {
+                    tsslPBXState.ToolTipText = "异常";
+                    this.tsslPBXState.Image = global::HotelManagement.Properties.Resources.业务预警;
+                }
+            });
             #endregion
 
             #region 加载手机信息库和固话信息

@@ -383,8 +383,15 @@ namespace HotelManagement
                 // Subscribers get "discon" on a client exception just as on a disconnect.
                 ReceiveEvent("discon");
             }
-            tsslServerState.ToolTipText = "异常";
-            tsslServerState.Image = Properties.Resources.业务预警;
+            // The status strip is laid out by the UI thread, so it is changed there while the form lives.
+            if (IsHandleCreated)
+            {
+                this.Invoke((EventHandler)delegate
+                {
+                    tsslServerState.ToolTipText = "异常";
+                    tsslServerState.Image = Properties.Resources.业务预警;
+                });
+            }
         }
         private void client_ConnectEvent(string command)
         {
@@ -394,12 +401,18 @@ namespace HotelManagement
                 tcpBaseClient.Send("&&ExtensionNum&&" + CommMethod.GetConfigValue("ExtensionNum") + "\r\n");
             }
             LogWriter.Log.Error("TCP Client连接正常:" + command);
-            tsslServerState.ToolTipText = "正常";
-            // The designer resource is reloaded to put back the normal status icon after a warning
-            // icon was shown.
-            System.ComponentModel.ComponentResourceManager resources = new
-            System.ComponentModel.ComponentResourceManager(typeof(FormMainOperator));
-            tsslServerState.Image = ((System.Drawing.Image)(resources.GetObject("tsslServerState.Image")));
+            if (IsHandleCreated)
+            {
+                this.Invoke((EventHandler)delegate
+                {
+                    tsslServerState.ToolTipText = "正常";
+                    // The designer resource is reloaded to put back the normal status icon after a warning
+                    // icon was shown.
+                    System.ComponentModel.ComponentResourceManager resources = new
+                    System.ComponentModel.ComponentResourceManager(typeof(FormMainOperator));
+                    tsslServerState.Image = ((System.Drawing.Image)(resources.GetObject("tsslServerState.Image")));
+                });
+            }
         }
         private void client_DisconnectEvent(string command)
         {
@@ -408,8 +421,15 @@ namespace HotelManagement
             {
                 ReceiveEvent("discon");
             }
-            tsslServerState.ToolTipText = "异常";
-            tsslServerState.Image = Properties.Resources.业务预警;
+            // The status strip is laid out by the UI thread, so it is changed there while the form lives.
+            if (IsHandleCreated)
+            {
+                this.Invoke((EventHandler)delegate
+                {
+                    tsslServerState.ToolTipText = "异常";
+                    tsslServerState.Image = Properties.Resources.业务预警;
+                });
+            }
         }
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {

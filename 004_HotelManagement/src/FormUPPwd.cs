@@ -48,8 +48,9 @@ namespace HotelManagement
             }
             try
             {
-                DataTable dt = adminManager.GetDataTable(string.Format(" UserName='{0}' and PassWord='{1}'", loginName, txtOldPwd.Text.Trim().Replace("'", "''")));
-                if (dt == null || dt.Rows.Count <= 0)
+                // The typed password is compared here, not put into the SQL text.
+                DataTable dt = adminManager.GetDataTable(string.Format(" UserName='{0}'", loginName));
+                if (dt == null || dt.Rows.Count <= 0 || Convert.ToString(dt.Rows[0]["PassWord"]) != txtOldPwd.Text.Trim())
                 {
                     MessageClass.ShowMessages("原密码错误");
                     return;

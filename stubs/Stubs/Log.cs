@@ -5,12 +5,6 @@ using System.IO;
 
 namespace Loglib.LogWriter
 {
-    public enum LogType
-    {
-        Error,
-        DebugWarning
-    }
-
     public class Log
     {
         private static readonly object SyncRoot = new object();

@@ -61,8 +61,9 @@ namespace Devices
                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (words.Length > 0)
                 {
-                    Log("told " + line);
                     device.Tell(words);
+                    // Logged once done, so whoever waits for it sees its effect.
+                    Log("told " + line);
                 }
             }
             // Without standard input (e.g. started in the background) it runs until it is ended.

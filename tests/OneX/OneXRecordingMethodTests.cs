@@ -29,13 +29,13 @@ namespace Tests.OneX
                     Expect(seen, "Connected 202");
 
                     // 201 clears: the releasing extension is not watched, so nothing is reported.
-                    a.Phone.HangUp("202");
+                    Line.Eventually(() => a.Phone.HangUp("202"));
                     b.Expect("Connected 201", "HangUp 201");
 
                     b.Phone.MakeCall("299");
                     Expect(seen, "HangUp 202");
                     b.Expect("Failed 299");
-                    b.Phone.HangUp("299");
+                    Line.Eventually(() => b.Phone.HangUp("299"));
                     Expect(seen, "HangUp 202");
                     string more;
                     Assert.False(seen.TryTake(out more, 700), "unexpected " + more);

@@ -1174,6 +1174,8 @@ namespace HotelManagement
         /// </summary>
         private void FormMain_Load(object sender, EventArgs e)
         {
+            // The hidden button1 gets no handle by itself; Invoke needs it to reach this thread under Mono.
+            IntPtr invokeHandle = this.button1.Handle;
             this.cbExtType.Text = "分机:全部";
             tcpBaseClient = new TcpBaseClient.TcpBaseClient();
             // 0x87 is 135, so a 1080 px high screen gives ACount = 8.

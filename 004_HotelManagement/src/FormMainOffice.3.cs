@@ -31,6 +31,8 @@ namespace HotelManagement
         /// <param name="e"></param>
         private void FormMain_Load(object sender, EventArgs e)
         {
+            // The hidden button1 gets no handle by itself; Invoke needs it to reach this thread under Mono.
+            IntPtr invokeHandle = button1.Handle;
             this.txtCall.Focus();
             // Example: with a screenHeight of 1080, the dial panel sits at y = 1080 - 231 - 98 -
             // 50 = 701.

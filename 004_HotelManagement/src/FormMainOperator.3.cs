@@ -25,6 +25,8 @@ namespace HotelManagement
     {
         private void FormMain_Load(object sender, EventArgs e)
         {
+            // The hidden button1 gets no handle by itself; Invoke needs it to reach this thread under Mono.
+            IntPtr invokeHandle = button1.Handle;
             //默认显示所有房态
             cbExtType.Text = "分机:全部";
 

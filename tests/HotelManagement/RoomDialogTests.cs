@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Windows.Forms;
 using HotelManagement;
@@ -310,7 +310,9 @@ namespace Tests.HotelManagement
                     }
                     Assert.NotNull(shown);
                     Assert.Equal("T701 叫醒失败", shown.Controls.Find("txtMessage", true)[0].Text);
+                    Assert.False(shown.InvokeRequired, "the window was made on the receive thread, which has no message loop");
                     shown.Close();
+                    Assert.True(shown.IsDisposed, "the window did not close");
                 });
             }
         }

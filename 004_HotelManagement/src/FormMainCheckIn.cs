@@ -356,14 +356,14 @@ namespace HotelManagement
                 // Otherwise the current time and the configured default grade are used.
                 if (_listemployee[0].CheckInDate != null && _listemployee[0].ReservedFile == "入住")
                 {
-                    dtpCheckInDate.Text = _listemployee[0].CheckInDate.Value.ToString("yyyy-MM-dd");
-                    dtpCheckInTime.Text = _listemployee[0].CheckInDate.Value.ToString("HH:mm:ss");
+                    dtpCheckInDate.Value = _listemployee[0].CheckInDate.Value;
+                    dtpCheckInTime.Value = _listemployee[0].CheckInDate.Value;
                 }
                 else
                 {
                     //入住日期
-                    dtpCheckInDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
-                    dtpCheckInTime.Text = DateTime.Now.ToString("HH:mm:ss");
+                    dtpCheckInDate.Value = DateTime.Now;
+                    dtpCheckInTime.Value = DateTime.Now;
                     //分机等级
                     if (FormLogin._Language == "English")
                     {

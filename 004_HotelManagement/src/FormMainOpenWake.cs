@@ -137,8 +137,8 @@ namespace HotelManagement
                 this.isLoad = "true";
                 if (list[0].WakeDate != null)
                 {
-                    dtpWakeDate.Text = list[0].WakeDate.Value.ToString("yyyy-MM-dd");
-                    dtpWakeTime.Text = list[0].WakeDate.Value.ToString("HH:mm:ss");
+                    dtpWakeDate.Value = list[0].WakeDate.Value;
+                    dtpWakeTime.Value = list[0].WakeDate.Value;
                     DeleteTime = list[0].WakeDate.Value.ToString("yyyy-MM-dd HH:mm:ss");
                 }
             }
@@ -146,8 +146,8 @@ namespace HotelManagement
             {
                 txtRoomState.Text = "";
                 txtEmployeeName.Text = "";
-                dtpWakeDate.Text = System.DateTime.Now.ToString("yyyy-MM-dd");
-                dtpWakeTime.Text = System.DateTime.Now.ToString("HH:mm:ss");
+                dtpWakeDate.Value = System.DateTime.Now;
+                dtpWakeTime.Value = System.DateTime.Now;
             }
         }
 
@@ -385,8 +385,8 @@ namespace HotelManagement
                     txtFJHM.Text = "";
                     txtRoomState.Text = "";
                     txtEmployeeName.Text = "";
-                    dtpWakeDate.Text = System.DateTime.Now.ToString("yyyy-MM-dd");
-                    dtpWakeTime.Text = "00:00:00";
+                    dtpWakeDate.Value = System.DateTime.Now;
+                    dtpWakeTime.Value = System.DateTime.Today;
                 }
                 else
                 {

@@ -222,6 +222,30 @@ namespace Tests.HotelManagement
         }
 
         [Fact]
+        public void OpenWakeSavesEveryTickedRoomAndTellsTheMiddlewareOnce()
+        {
+            RoomData.Reset();
+            DateTime wake = DateTime.Today.AddDays(1).AddHours(8);
+            using (MiddlewareProcess middleware = new MiddlewareProcess())
+            {
+                AtHotelDesk(middleware, desk =>
+                {
+                    RoomDialogDriver ui = new RoomDialogDriver();
+                    Open(desk, "btnOpenWake_Click", "T702,T703", ui, On<FormMainOpenWake>(f =>
+                    {
+                        ((DateTimePicker)f.Controls.Find("dtpWakeDate", true)[0]).Value = wake;
+                        ((DateTimePicker)f.Controls.Find("dtpWakeTime", true)[0]).Value = wake;
+                        RoomDialogDriver.Click(f, "tsbSave");
+                    }));
+                    Assert.Equal(new[] { "保存成功" }, ui.Messages);
+                });
+                Assert.True(middleware.WaitFor("received &&Wake&&T702|T703,," + wake.ToString("yyyy-MM-dd HH:mm:ss")));
+            }
+            Assert.Equal(wake, RoomData.Get("T702").WakeDate);
+            Assert.Equal(wake, RoomData.Get("T703").WakeDate);
+        }
+
+        [Fact]
         public void CloseWakeClearsTheWakeTimeAndSendsTheOldOne()
         {
             RoomData.Reset();

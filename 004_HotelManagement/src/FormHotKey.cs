@@ -8,11 +8,16 @@ namespace HotelManagement
     /// <summary>
     /// 快捷键设置: the keys the consoles read at start (CallOut ... AddC). A box takes the key pressed
     /// in it, named as the consoles' KeyDown names it ("F3", "Enter", "PageUp", or a chord such as
-    /// "Ctrl+D"); Backspace empties it. A key may serve one function only.
+    /// "Ctrl+D"); Backspace empties it. A key may serve one function only. Only the office console's own
+    /// functions (IncomingCallAnswer ... AddC) take the keys that the operator console's KeyDown does not know.
     /// </summary>
     public partial class FormHotKey : Form
     {
         private static readonly string[] HotKeys = { "CallOut", "CallAnswer", "CallTransfer", "CallBusyTransfer", "CallRetrieve", "CallHangup", "CallConference", "CallHold", "CallRestore", "CallIntrusion", "CallDemolitions", "IncomingCallAnswer", "IncomingCallQueue", "CTC", "AddC" };
+
+        private static readonly string[] OfficeHotKeys = { "IncomingCallAnswer", "IncomingCallQueue", "CTC", "AddC" };
+
+        private static readonly string[] OfficeKeys = { "F11", "F12", "Insert", "Home", "PageUp", "PageDown", "Delete", "End" };
 
         public FormHotKey()
         {
@@ -90,6 +95,10 @@ namespace HotelManagement
             e.SuppressKeyPress = true;
             e.Handled = true;
             string text = e.KeyCode == Keys.Back ? "" : KeyText(e.KeyCode, e.Modifiers);
+            if (Array.IndexOf(OfficeKeys, text) >= 0 && Array.IndexOf(OfficeHotKeys, ((TextBox)sender).Name.Substring(3)) < 0)
+            {
+                return;
+            }
             if (text != null)
             {
                 ((TextBox)sender).Text = text;

@@ -264,19 +264,20 @@ namespace HotelManagement
                     _TablePanels = listTablePanel;
                     if (_TFJPBXBrand == "Avaya")
                     {
-                        // The CTI connection is created once and reused across rebuilds, but a new
-                        // polling thread is started only alongside it. After the thread is stopped
-                        // at the top of this method it is not restarted while _CTISDK is still
-                        // set.
+                        // The CTI connection is created once and reused across rebuilds; each
+                        // rebuild starts a new polling thread over the new tiles, since the old one
+                        // was stopped at the top of this method.
+                        if (_TFJPBXMode == "IP Office" || _TFJPBXMode == "S8100")
+                        {
+                            ParameterizedThreadStart pts = new ParameterizedThreadStart(ThreadMethod);
+                            myThread = new Thread(pts);//建立线程对象
+                            object o = listTablePanel;
+                            myThread.Start(o);//触发线程启动
+                        }
                         if (_CTISDK == null)
                         {
                             if (_TFJPBXBrand == "Avaya" && (_TFJPBXMode == "IP Office" || _TFJPBXMode == "S8100"))
                             {
-                                ParameterizedThreadStart pts = new ParameterizedThreadStart(ThreadMethod);
-                                myThread = new Thread(pts);//建立线程对象
-                                object o = listTablePanel;
-                                myThread.Start(o);//触发线程启动
-
                                 _CTISDK = new TapiInterface.CTISDK();
                                 string txtipaddress = CommMethod.GetConfigValue("CTIIpAddress");
                                 if (!string.IsNullOrEmpty(txtipaddress))

@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Database;
 using HotelManagement;
 using HotelManagement.Common;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
@@ -160,6 +161,42 @@ namespace Tests.HotelManagement
         }
 
         [Fact]
+        public void ACallAnsweredRightAfterItRingsIsRecordedAsAnsweredInEachConsole()
+        {
+            AnsweredCallIsRecorded<FormMainOperator>("8102");
+            AnsweredCallIsRecorded<FormMainOffice>("8103");
+        }
+
+        /// <summary>
+        /// The desk phone rings, the console answers at once (within the ring handler's wait) and hangs up a second later.
+        /// </summary>
+        private static void AnsweredCallIsRecorded<T>(string number) where T : Form, new()
+        {
+            RoomData.Sql("delete from OperatorCallRecord");
+            RoomData.Sql("delete from OperatorTraffic");
+            string listener = NewListener();
+            using (DeviceProcess phone = new DeviceProcess("phone", "port=9111", "listener=" + listener, "ext=8001"))
+            {
+                ShowConsole<T>(listener, console =>
+                {
+                    phone.Tell("ring " + number);
+                    Assert.True(Pump(() => CallState(console, number) == "呼入"), typeof(T).Name + ": the call did not ring");
+                    Find<Button>(console, "btnAnswer").PerformClick();
+                    Assert.True(Pump(() => CallState(console, number) == "已建立通话"), typeof(T).Name + ": the call was not answered; " + string.Join(" / ", phone.Log));
+                    DateTime answered = DateTime.Now;
+                    Pump(() => DateTime.Now > answered.AddSeconds(1));
+                    Find<Button>(console, "btnHangup").PerformClick();
+                    Assert.True(Pump(() => CallState(console, number) == null), typeof(T).Name + ": the hang-up did not clear the call; " + string.Join(" / ", phone.Log));
+                });
+            }
+            OperatorCallRecord record = new OperatorCallRecordManager().GetOperatorCallRecords(" CallNumber='" + number + "'").Single();
+            Assert.Equal("已接", record.CallMethod);
+            Assert.NotNull(record.StartTime);
+            Assert.NotNull(record.CallDuration);
+            Assert.Equal(1, Convert.ToInt32(MySqlExecuter.ExecuteScalar(Db.CnString, "select count(*) from OperatorTraffic where AnswerCount=1")));
+        }
+
+        [Fact]
         public void TheCallTimeComesFromTheGateway()
         {
             using (DeviceProcess gateway = new DeviceProcess("gateway", "port=9114", "pass=secret", "line=3", "ipext=8001,8002"))
@@ -267,19 +304,21 @@ namespace Tests.HotelManagement
         }
 
         [Fact]
-        public void CtiStatusMarksTheRoomTileInACall()
+        public void CtiStatusMarksTheRoomTilesInACallAfterASearch()
         {
             using (DeviceProcess cti = new DeviceProcess("cti", "port=9112"))
             {
                 ShowConsole<FormMainOperator>(NewListener(), console =>
                 {
                     Assert.True(Pump(() => cti.WaitFor("connected")), "the console did not connect to the CTI server");
-                    cti.Tell("call 8101 8102");
-                    Func<string> state = () => ((List<TablePanel>)Get(console, "_TablePanels")).Find(t => t.ExtensionNum == "8101")
+                    // 查询 builds the tiles anew over the same CTI link.
+                    Find<Button>(console, "btnSearch").PerformClick();
+                    cti.Tell("call 8103 8101");
+                    Func<string, string> state = room => ((List<TablePanel>)Get(console, "_TablePanels")).Find(t => t.ExtensionNum == room)
                         .Pan.Controls.OfType<Label>().First(l => l.Location == new System.Drawing.Point(8, 62)).Text;
-                    Assert.True(Pump(() => state() == "通话中"), "the room was not marked");
-                    cti.Tell("end 8102");
-                    Assert.True(Pump(() => state() == ""), "the mark stayed");
+                    Assert.True(Pump(() => state("8101") == "通话中" && state("8103") == "通话中"), "the rooms were not marked");
+                    cti.Tell("end 8103");
+                    Assert.True(Pump(() => state("8101") == "" && state("8103") == ""), "the marks stayed");
                 }, "TFJPBXBrand", "Avaya", "TFJPBXMode", "IP Office");
             }
         }

@@ -172,7 +172,7 @@ namespace Tests.HotelManagement
         [Fact]
         public void HotKeysAreSavedOnlyWithoutRepeats()
         {
-            string[] settings = { "CallOut", "", "CallAnswer", "", "CTC", "" };
+            string[] settings = { "CallOut", "", "CallAnswer", "", "CTC", "", "CallDemolitions", "", "IncomingCallAnswer", "" };
             AtConsole<FormMainOffice>(console =>
             {
                 RoomDialogDriver ui = new RoomDialogDriver();
@@ -181,6 +181,11 @@ namespace Tests.HotelManagement
                     {
                         RoomDialogDriver.Set(f, "txtCallOut", FormHotKey.KeyText(Keys.F5, Keys.None));
                         RoomDialogDriver.Set(f, "txtCallAnswer", "F5");
+                        // F11 is known to the office console's KeyDown only: the operator console's functions don't take it.
+                        foreach (string box in new[] { "txtCallDemolitions", "txtIncomingCallAnswer" })
+                        {
+                            typeof(FormHotKey).GetMethod("txtKey_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f.Controls.Find(box, true)[0], new KeyEventArgs(Keys.F11) });
+                        }
                         RoomDialogDriver.Click(f, "tsbSave");
                     }),
                     On<FormHotKey>(f =>
@@ -193,6 +198,8 @@ namespace Tests.HotelManagement
                 Assert.Equal("F5", CommMethod.GetConfigValue("CallOut"));
                 Assert.Equal("Ctrl+D", CommMethod.GetConfigValue("CallAnswer"));
                 Assert.Equal("PageUp", CommMethod.GetConfigValue("CTC"));
+                Assert.Equal("", CommMethod.GetConfigValue("CallDemolitions"));
+                Assert.Equal("F11", CommMethod.GetConfigValue("IncomingCallAnswer"));
             }, settings);
         }
 

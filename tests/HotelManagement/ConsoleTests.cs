@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -116,6 +118,47 @@ namespace Tests.HotelManagement
                 }
                 Assert.True(Pump(() => middleware.Received("&&Transfer&&&&ALLClear&&8001," + top + "|")), "the top call was not taken");
             });
+        }
+
+        [Fact]
+        public void TheShippedForceReleaseHotkeyReleasesTheRoomInEachConsole()
+        {
+            KeyValueConfigurationCollection shipped = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HotelManagement.exe")).AppSettings.Settings;
+            string[] keys = { "CallDemolitions", "DemolitionsCode" };
+            string[] saved = keys.Select(CommMethod.GetConfigValue).ToArray();
+            // "Ctrl+D": the modifier's own key goes down first, then the key with the modifier held.
+            string[] hotkey = shipped["CallDemolitions"].Value.Split('+');
+            Keys modifier = hotkey.Length > 1 ? (Keys)Enum.Parse(typeof(Keys), hotkey[0].Replace("Ctrl", "Control")) : Keys.None;
+            Keys key = (Keys)Enum.Parse(typeof(Keys), hotkey.Last());
+            try
+            {
+                foreach (string name in keys)
+                {
+                    CommMethod.SetConfigValue(name, shipped[name].Value);
+                }
+                foreach (Func<Form> create in new Func<Form>[] { () => new FormMainOperator(), () => new FormMainOffice() })
+                {
+                    AtConsole(create, (console, middleware) =>
+                    {
+                        Find<TextBox>(console, "txtCall").Text = "8102";
+                        MethodInfo keyDown = console.GetType().GetMethod("FormMainOperator_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (modifier != Keys.None)
+                        {
+                            keyDown.Invoke(console, new object[] { console, new KeyEventArgs((modifier == Keys.Control ? Keys.ControlKey : modifier == Keys.Alt ? Keys.Menu : Keys.ShiftKey) | modifier) });
+                        }
+                        keyDown.Invoke(console, new object[] { console, new KeyEventArgs(key | modifier) });
+                        console.GetType().GetMethod("FormMainOperator_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(console, new object[] { console, new KeyEventArgs(key | modifier) });
+                        Assert.True(Pump(() => middleware.Received("&&ConnectExt&&8001|*438102|")), console.GetType().Name + ": the room was not released");
+                    });
+                }
+            }
+            finally
+            {
+                for (int i = 0; i < keys.Length; i++)
+                {
+                    CommMethod.SetConfigValue(keys[i], saved[i]);
+                }
+            }
         }
 
         [Fact]

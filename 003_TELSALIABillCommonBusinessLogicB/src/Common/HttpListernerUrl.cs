@@ -53,7 +53,6 @@ namespace TELSALIA.BillCommon.BusinessLogic.Common
             try
             {
                 context = httpListener.EndGetContext(result);
-                httpListener.BeginGetContext(OnContext, httpListener);
             }
             catch (Exception ex)
             {
@@ -91,6 +90,14 @@ namespace TELSALIA.BillCommon.BusinessLogic.Common
                 {
                     ExceptionEvent(ex);
                 }
+            }
+            // The next event is taken only now, so that the events are handled one at a time, in the order they came.
+            try
+            {
+                httpListener.BeginGetContext(OnContext, httpListener);
+            }
+            catch (ObjectDisposedException)
+            {
             }
         }
 

@@ -766,13 +766,11 @@ namespace HotelManagement
             this.rbLB.Name = "rbLB";
             this.rbLB.Text = "列表显示";
             this.rbLB.CheckedChanged += new System.EventHandler(this.rbLB_CheckedChanged);
-            this.cbExtType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbExtType.FormattingEnabled = true;
             this.cbExtType.Items.AddRange(new object[] { "分机:全部", "有叫醒", "无叫醒", "国际长途", "国内长途", "市话", "内线" });
             this.cbExtType.Location = new Point(586, 6);
             this.cbExtType.Name = "cbExtType";
             this.cbExtType.Size = new Size(110, 20);
-            this.cbRoomState.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbRoomState.FormattingEnabled = true;
             this.cbRoomState.Items.AddRange(new object[] { "房态:全部" });
             this.cbRoomState.Location = new Point(586, 36);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using HotelManagement;
+using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using Xunit;
 
@@ -86,6 +87,54 @@ namespace Tests.HotelManagement
                 TreeNode company = Find<TreeView>(console, "tvDepartment").Nodes["0"];
                 Assert.Equal("酒店", company.Nodes[0].Text.Trim());
             });
+        }
+
+        /// <summary>
+        /// The language step of the login (FormLogin_Load) for English, put back afterwards.
+        /// </summary>
+        private static void InEnglish(Action body)
+        {
+            string language = FormLogin._Language;
+            FormLogin._Language = "English";
+            MessageClass._LanguageType = TELSALIA.BillCommon.Models.CustomModel.Enums.LanguageTypeENUM.English;
+            try
+            {
+                body();
+            }
+            finally
+            {
+                FormLogin._Language = language;
+                MessageClass._LanguageType = TELSALIA.BillCommon.Models.CustomModel.Enums.LanguageTypeENUM.Chinese;
+            }
+        }
+
+        [Fact]
+        public void InEnglishTheOperatorConsoleListsAllRoomsAtStart()
+        {
+            InEnglish(() => AtConsole(() => new FormMainOperator(), (console, middleware) =>
+            {
+                Assert.Equal("Room Status: All", Find<ComboBox>(console, "cbRoomState").Text);
+                Assert.Equal("Extension: All", Find<ComboBox>(console, "cbExtType").Text);
+                string[] seeded = { "8101", "8102", "8103", "8201", "8202", "8203" };
+                Assert.True(Pump(() => !seeded.Except(Rooms(console)).Any()), "rooms: " + string.Join(",", Rooms(console)));
+            }));
+        }
+
+        [Fact]
+        public void InEnglishTheOfficeBusyButtonSetsTheOperatorBusyThenIdle()
+        {
+            AppConfigManager settings = new AppConfigManager();
+            InEnglish(() => AtConsole(() => new FormMainOffice(), (console, middleware) =>
+            {
+                RoomDialogDriver ui = new RoomDialogDriver();
+                Button busy = Find<Button>(console, "btnBusy");
+                ui.Run(busy.PerformClick);
+                Assert.Equal(",8001", settings.GetModel("BusyNumber"));
+                Assert.True(Pump(() => middleware.Received("&&service&&Idle")), "the middleware was not told");
+                ui.Run(busy.PerformClick);
+                Assert.Equal("", settings.GetModel("BusyNumber"));
+                Assert.Equal(new[] { "Set successfully", "Set successfully" }, ui.Messages);
+            }));
         }
 
         [Fact]

@@ -69,8 +69,9 @@ namespace HotelManagement
 
         private void tsbAdd_Click(object sender, EventArgs e)
         {
-            _id = 0;
+            // ClearSelection fires SelectionChanged, which takes the current row's ID.
             dgvContacts.ClearSelection();
+            _id = 0;
             foreach (TextBox box in new TextBox[] { txtContactName, txtCompanyName, txtDepartmentName, txtJobTitle, txtOfficePhone, txtMobilePhone, txtMail })
             {
                 box.Text = "";

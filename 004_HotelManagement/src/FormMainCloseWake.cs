@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
@@ -40,8 +41,8 @@ namespace HotelManagement
         {
             if (sss != 0)
             {
-                // Opened from the operator screen, as in FormMainOpenWake.
-                FormMain._FJHMNUM = FormMainOperator._FJHMNUM;
+                // Opened from a console, whose room is taken as in FormMainOpenWake.
+                FormMain._FJHMNUM = Application.OpenForms.OfType<FormMainOffice>().Any() ? FormMainOffice._FJHMNUM : FormMainOperator._FJHMNUM;
             }
             if (FormLogin._Language == "English")
             {

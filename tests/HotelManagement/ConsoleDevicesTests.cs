@@ -273,33 +273,71 @@ namespace Tests.HotelManagement
             }
         }
 
-        [Fact]
-        public void TheOfficeConsoleMarksTheRoomsInACallFromTheExchangesTable()
+        /// <summary>
+        /// Opens the office console's number search (Ctrl+Z) with the keyword and gives its rows as "extension state".
+        /// </summary>
+        private static string[] Search(FormMainOffice console, string keyword)
         {
-            using (DeviceProcess pbx = new DeviceProcess("pbx", "port=9115", "user=admin", "pass=pw", "page=4"))
+            string[] rows = null;
+            MethodInfo keyDown = typeof(FormMainOffice).GetMethod("FormMainOperator_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            new RoomDialogDriver().Run(() =>
             {
-                pbx.Tell("call 8101 8102");
-                pbx.Tell("call 8103 013800000000");
-                Assert.True(pbx.WaitFor("told call 8103"));
-                ShowConsole<FormMainOffice>(NewListener(), console =>
+                keyDown.Invoke(console, new object[] { console, new KeyEventArgs(Keys.ControlKey | Keys.Control) });
+                keyDown.Invoke(console, new object[] { console, new KeyEventArgs(Keys.Z | Keys.Control) });
+            }, () =>
+            {
+                FormSearch search = RoomDialogDriver.Find<FormSearch>();
+                if (search == null)
                 {
-                    Panel tile = new Panel();
-                    tile.Controls.Add(new Label { Name = "label_ALL" });
-                    Set(console, "_TablePanels", new List<TablePanel> { new TablePanel { Pan = tile, ExtensionNum = "8101" } });
-                    Set(console, "_treeNodeID", "2");
-                    Thread poll = new Thread(() => Call(console, "ThreadMethodZ")) { IsBackground = true };
-                    poll.Start();
-                    try
+                    return false;
+                }
+                Find<TextBox>(search, "txtSearch").Text = keyword;
+                rows = ((System.Data.DataTable)Find<DataGridView>(search, "dgvSearch").DataSource).Rows.Cast<System.Data.DataRow>()
+                    .Select(r => r["ExtensionNum"] + " " + r["State"]).ToArray();
+                search.Close();
+                return true;
+            });
+            return rows;
+        }
+
+        [Fact]
+        public void TheOfficeSearchFindsADepartmentByItsInitialsAndShowsItsRoomsInACallOnTheExchange()
+        {
+            string telnet = CommMethod.GetConfigValue("isTelnet");
+            CommMethod.SetConfigValue("isTelnet", "true");
+            try
+            {
+                using (DeviceProcess pbx = new DeviceProcess("pbx", "port=9115", "user=admin", "pass=pw", "page=4"))
+                {
+                    pbx.Tell("call 8101 8102");
+                    pbx.Tell("call 8103 013800000000");
+                    Assert.True(pbx.WaitFor("told call 8103"));
+                    ShowConsole<FormMainOffice>(NewListener(), console =>
                     {
-                        Assert.True(Pump(() => tile.Controls["label_ALL"].Text == "通话中"), "the room was not marked");
-                        Assert.Equal(new[] { "8101", "8102", "8103" }, FormSearch._lists);
-                    }
-                    finally
-                    {
-                        poll.Abort();
-                        Set(console, "_treeNodeID", "-20");
-                    }
-                }, "PBXConnection", "127.0.0.1,9115,admin,pw,login");
+                        TreeView tree = Find<TreeView>(console, "tvDepartment");
+                        // With brand 华为 and isTelnet, the console polls the exchange while a department is chosen.
+                        tree.SelectedNode = tree.Nodes.Find("2", true)[0];
+                        try
+                        {
+                            Assert.True(Pump(() => FormSearch._lists.Contains("8103")), "the exchange's table was not read");
+                            // 客房部's rooms (contacts of that department may be listed too), not 前台's 8001.
+                            string[] rooms = Search(console, "kfb");
+                            Assert.Subset(new HashSet<string>(rooms), new HashSet<string> { "8101 通话中", "8102 通话中", "8103 通话中", "8201 ", "8202 ", "8203 " });
+                            Assert.DoesNotContain(rooms, r => r.StartsWith("8001"));
+                            pbx.Tell("end 8101");
+                            Assert.True(Pump(() => !FormSearch._lists.Contains("8101")), "the ended call stayed");
+                            Assert.Subset(new HashSet<string>(Search(console, "kfb")), new HashSet<string> { "8101 ", "8102 ", "8103 通话中" });
+                        }
+                        finally
+                        {
+                            tree.SelectedNode = tree.Nodes["0"];
+                        }
+                    }, "PBXConnection", "127.0.0.1,9115,admin,pw,login", "TFJPBXBrand", "华为");
+                }
+            }
+            finally
+            {
+                CommMethod.SetConfigValue("isTelnet", telnet);
             }
         }
 

@@ -206,7 +206,7 @@ namespace Tests.HotelManagement
         [Fact]
         public void ContactsAreAddedForTheUserAndTheOperatorConsoleReloadsThem()
         {
-            RoomData.Sql("delete from d_ContactsList where ContactName='王五'");
+            RoomData.Sql("delete from d_ContactsList where ContactName in ('王五','钱伟')");
             AtConsole<FormMainOperator>(console =>
             {
                 RoomDialogDriver ui = new RoomDialogDriver();
@@ -214,14 +214,22 @@ namespace Tests.HotelManagement
                     On<FormContacts>(f => { RoomDialogDriver.Click(f, "tsbAdd"); RoomDialogDriver.Click(f, "tsbSave"); }),
                     On<FormContacts>(f => { RoomDialogDriver.Set(f, "txtContactName", "王五"); RoomDialogDriver.Click(f, "tsbSave"); }),
                     On<FormContacts>(f => { RoomDialogDriver.Set(f, "txtMobilePhone", "13800000005"); RoomDialogDriver.Click(f, "tsbSave"); }),
+                    On<FormContacts>(f =>
+                    {
+                        RoomDialogDriver.Click(f, "tsbAdd");
+                        RoomDialogDriver.Set(f, "txtContactName", "钱伟");
+                        RoomDialogDriver.Set(f, "txtMobilePhone", "13800000006");
+                        RoomDialogDriver.Click(f, "tsbSave");
+                    }),
                     () => { RoomDialogDriver.Find<FormContacts>().Close(); return true; });
-                Assert.Equal(new[] { "姓名不能为空", "办公电话和手机不能都为空", "保存成功" }, ui.Messages);
+                Assert.Equal(new[] { "姓名不能为空", "办公电话和手机不能都为空", "保存成功", "保存成功" }, ui.Messages);
                 DataGridView grid = (DataGridView)console.Controls.Find("dgvContacts", true)[0];
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["ContactName"].Value.ToString() == "王五");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["ContactName"].Value.ToString() == "钱伟");
             });
             ContactsList contact = new ContactsListManager().GetModel("ContactName='王五' and UserName='admin'");
             Assert.Equal("13800000005", contact.MobilePhone);
-            RoomData.Sql("delete from d_ContactsList where ContactName='王五'");
+            RoomData.Sql("delete from d_ContactsList where ContactName in ('王五','钱伟')");
         }
 
         [Fact]

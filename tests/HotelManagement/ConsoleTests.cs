@@ -7,8 +7,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using HotelManagement;
+using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
+using Tests.Stubs;
 using Xunit;
 
 namespace Tests.HotelManagement
@@ -208,6 +210,38 @@ namespace Tests.HotelManagement
                     CommMethod.SetConfigValue(keys[i], saved[i]);
                 }
             }
+        }
+
+        [Fact]
+        public void TheOfficeCancelsTheWakeOfTheRoomInTheCurrentCall()
+        {
+            DateTime wake = DateTime.Today.AddDays(1).AddHours(6);
+            RoomData.Sql("update d_Employee set WakeDate=?Wake where ExtensionNum='8102'", new MySqlParameter("?Wake", wake));
+            using (DeviceProcess phone = new DeviceProcess("phone", "port=9111", "listener=" + CommMethod.GetConfigValue("HttpListenerUrl"), "ext=8001"))
+            {
+                AtConsole(() => new FormMainOffice(), (console, middleware) =>
+                {
+                    phone.Tell("ring 8102");
+                    Assert.True(Pump(() => "8102".Equals(Find<Label>(console, "lblNowExt").Tag)), "the call is not shown");
+                    RoomDialogDriver ui = new RoomDialogDriver();
+                    string room = null;
+                    ui.Run(() => RoomDialogDriver.Press(console, "btnCCloseWake_Click"), () =>
+                    {
+                        FormMainCloseWake dialog = RoomDialogDriver.Find<FormMainCloseWake>();
+                        if (dialog == null)
+                        {
+                            return false;
+                        }
+                        room = Find<TextBox>(dialog, "txtFJHM").Text;
+                        dialog.BeginInvoke((Action)(() => RoomDialogDriver.Click(dialog, "tsbSave")));
+                        return true;
+                    });
+                    Assert.Equal("8102", room);
+                    Assert.Equal(new[] { "保存成功" }, ui.Messages);
+                    Assert.True(Pump(() => middleware.Received("&&Wake&&8102," + wake.ToString("yyyy-MM-dd HH:mm:ss") + ",")), "the middleware was not told");
+                });
+            }
+            Assert.Null(RoomData.Get("8102").WakeDate);
         }
 
         [Fact]

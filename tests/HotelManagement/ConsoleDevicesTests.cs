@@ -279,12 +279,7 @@ namespace Tests.HotelManagement
         private static string[] Search(FormMainOffice console, string keyword)
         {
             string[] rows = null;
-            MethodInfo keyDown = typeof(FormMainOffice).GetMethod("FormMainOperator_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            new RoomDialogDriver().Run(() =>
-            {
-                keyDown.Invoke(console, new object[] { console, new KeyEventArgs(Keys.ControlKey | Keys.Control) });
-                keyDown.Invoke(console, new object[] { console, new KeyEventArgs(Keys.Z | Keys.Control) });
-            }, () =>
+            new RoomDialogDriver().Run(() => RoomDialogDriver.PressKey(console, Keys.Z, Keys.Control), () =>
             {
                 FormSearch search = RoomDialogDriver.Find<FormSearch>();
                 if (search == null)

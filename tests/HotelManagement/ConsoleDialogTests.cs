@@ -241,7 +241,7 @@ namespace Tests.HotelManagement
                 {
                     Call(console, "loadSearchData", "CE");
                     RoomDialogDriver ui = new RoomDialogDriver();
-                    ui.Run(() => Call(console, "FormMainOperator_KeyDown", console, new KeyEventArgs(Keys.Control | Keys.Z)),
+                    ui.Run(() => RoomDialogDriver.PressKey(console, Keys.Z, Keys.Control),
                         On<FormSearch>(f => { RoomDialogDriver.Set(f, "txtSearch", "zj"); Press(f, "btnCall"); }));
                     Assert.Empty(ui.Messages);
                 }, "PhoneIPAddress", Phone, "PhoneUserName", "admin", "PhonePassWord", "admin");

@@ -162,11 +162,7 @@ namespace Tests.HotelManagement
                 middleware.Type("&Call&8103");
                 Assert.True(Pump(() => QueuedCall(console, "8102") != null && QueuedCall(console, "8103") != null), "the queued calls are not listed");
                 string top = Find<Panel>(console, "panMenu").Controls.OfType<Panel>().OrderBy(p => p.Top).First().Name;
-                foreach (string handler in new[] { "FormMainOperator_KeyDown", "FormMainOperator_KeyUp" })
-                {
-                    console.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(console, new object[] { console, new KeyEventArgs(Keys.F12) });
-                }
+                RoomDialogDriver.PressKey(console, Keys.F12);
                 Assert.True(Pump(() => middleware.Received("&&Transfer&&&&ALLClear&&8001," + top + "|")), "the top call was not taken");
             });
         }
@@ -177,7 +173,6 @@ namespace Tests.HotelManagement
             KeyValueConfigurationCollection shipped = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HotelManagement.exe")).AppSettings.Settings;
             string[] keys = { "CallDemolitions", "DemolitionsCode" };
             string[] saved = keys.Select(CommMethod.GetConfigValue).ToArray();
-            // "Ctrl+D": the modifier's own key goes down first, then the key with the modifier held.
             string[] hotkey = shipped["CallDemolitions"].Value.Split('+');
             Keys modifier = hotkey.Length > 1 ? (Keys)Enum.Parse(typeof(Keys), hotkey[0].Replace("Ctrl", "Control")) : Keys.None;
             Keys key = (Keys)Enum.Parse(typeof(Keys), hotkey.Last());
@@ -192,13 +187,7 @@ namespace Tests.HotelManagement
                     AtConsole(create, (console, middleware) =>
                     {
                         Find<TextBox>(console, "txtCall").Text = "8102";
-                        MethodInfo keyDown = console.GetType().GetMethod("FormMainOperator_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (modifier != Keys.None)
-                        {
-                            keyDown.Invoke(console, new object[] { console, new KeyEventArgs((modifier == Keys.Control ? Keys.ControlKey : modifier == Keys.Alt ? Keys.Menu : Keys.ShiftKey) | modifier) });
-                        }
-                        keyDown.Invoke(console, new object[] { console, new KeyEventArgs(key | modifier) });
-                        console.GetType().GetMethod("FormMainOperator_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(console, new object[] { console, new KeyEventArgs(key | modifier) });
+                        RoomDialogDriver.PressKey(console, key, modifier);
                         Assert.True(Pump(() => middleware.Received("&&ConnectExt&&8001|*438102|")), console.GetType().Name + ": the room was not released");
                     });
                 }

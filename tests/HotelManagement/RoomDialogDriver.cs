@@ -103,6 +103,21 @@ namespace Tests.HotelManagement
         }
 
         /// <summary>
+        /// Presses a key on a console through its KeyDown and KeyUp handlers; a chord's modifier (Control, Alt or
+        /// Shift) first goes down by itself, as the keyboard sends it.
+        /// </summary>
+        public static void PressKey(Form console, Keys key, Keys modifier = Keys.None)
+        {
+            MethodInfo keyDown = console.GetType().GetMethod("FormMainOperator_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (modifier != Keys.None)
+            {
+                keyDown.Invoke(console, new object[] { console, new KeyEventArgs((modifier == Keys.Control ? Keys.ControlKey : modifier == Keys.Alt ? Keys.Menu : Keys.ShiftKey) | modifier) });
+            }
+            keyDown.Invoke(console, new object[] { console, new KeyEventArgs(key | modifier) });
+            console.GetType().GetMethod("FormMainOperator_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(console, new object[] { console, new KeyEventArgs(key | modifier) });
+        }
+
+        /// <summary>
         /// Calls a button handler of the form that opens the dialogs.
         /// </summary>
         public static void Press(Form owner, string handler)

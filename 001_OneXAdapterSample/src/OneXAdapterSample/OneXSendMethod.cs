@@ -1035,15 +1035,14 @@ namespace OneXAdapterSample
                         bool IsHeldEvent = false;
                         CallNotificationData callNotificationData = new CallNotificationData();
                         // When no linkage ID exists, tmpString stays empty and so differs from the
-                        // connection ID. The call is then recorded with an empty CallId, so
-                        // DicCallID gets the key "" unless it already has one.
+                        // connection ID. The call is then recorded under the connection ID.
                         if (tmpString != callEvent.establishedConnection.Items[0].ToString())
                         {
                             callNotificationData = new CallNotificationData();
                             callNotificationData.Name = callingDevice.Value; // This need to udpate as per UI Changes
                             callNotificationData.Number = calledDevice.Value; //This need to udpate as per UI Changes
                             callNotificationData.Status = CallNotificationStatus.Connected;
-                            callNotificationData.CallId = tmpString;
+                            callNotificationData.CallId = string.IsNullOrEmpty(tmpString) ? callEvent.establishedConnection.Items[0].ToString() : tmpString;
                             callNotificationData.SessionId = responseDetails.sessionId;
                             AddUpdateCallNotifications(callNotificationData);
                         }

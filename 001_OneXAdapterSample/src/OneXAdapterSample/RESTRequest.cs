@@ -85,6 +85,9 @@ namespace OneXAdapterSample
                     Stream webexceptResponseStream = e.Response.GetResponseStream();
                     StreamReader ResStreamReader = new StreamReader(webexceptResponseStream, Encoding.UTF8, false, 368640);
                     s = ResStreamReader.ReadToEnd();
+                    ResStreamReader.Close();
+                    webexceptResponseStream.Close();
+                    e.Response.Close();
                 }
                 else
                 {

@@ -73,7 +73,6 @@ namespace OneXAdapterSample
                 foreach (KeyValuePair<string, string> aKeyValue in mHeaders)
                 {
                     sbHeaders.Append(aKeyValue.Key + ": " + aKeyValue.Value + "\r\n");
-                    break;
                 }
             }
 
@@ -92,19 +91,19 @@ namespace OneXAdapterSample
             {
                 mStream.Write(request, 0, request.Length);
 
-                StreamReader sr = new StreamReader(mStream);
-                string header1 = sr.ReadLine();
+                string header1 = ReadHandshakeLine(mStream);
                 if (!header1.StartsWith("HTTP/1.1 101"))
                     throw new WebSocketServiceException("Invalid handshake response. Header 1 :" + header1, WebSocketServiceExceptionType.InvalidHandshakeResponse);
+                while (ReadHandshakeLine(mStream).Length > 0) { }
             }
             else
             {
                 fSslStream.Write(request, 0, request.Length);
 
-                StreamReader sr = new StreamReader(fSslStream);
-                string header1 = sr.ReadLine();
+                string header1 = ReadHandshakeLine(fSslStream);
                 if (!header1.StartsWith("HTTP/1.1 101"))
                     throw new WebSocketServiceException("Invalid handshake response. Header 1 :" + header1, WebSocketServiceExceptionType.InvalidHandshakeResponse);
+                while (ReadHandshakeLine(fSslStream).Length > 0) { }
             }
             handshakeComplete = true;
 
@@ -198,6 +197,15 @@ namespace OneXAdapterSample
 
                 return stream.ToArray();
             }
+        }
+
+        private static string ReadHandshakeLine(Stream stream)
+        {
+            List<byte> line = new List<byte>();
+            int b;
+            while ((b = stream.ReadByte()) != -1 && b != '\n')
+                line.Add((byte)b);
+            return Encoding.UTF8.GetString(line.ToArray()).TrimEnd('\r');
         }
 
         private static byte[] createMaskingKey()

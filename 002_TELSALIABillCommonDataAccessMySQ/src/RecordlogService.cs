@@ -202,7 +202,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = RecordLogID;
 
             Recordlog model = new Recordlog();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["RecordLogID"] != null && dataReader["RecordLogID"].ToString() != "")
@@ -229,6 +230,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             {
                 return null;
             }
+            }
         }
         //返回datatable
         public DataTable GetDataTable(string condition)
@@ -251,7 +253,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             if (ID == "update")
             {
                 string sql = string.Format("update d_RecordLog set RecordText='1&&' where RecordText='1' or RecordText='空'", RecordText, ID);
-                int flag = Convert.ToInt32(MySqlExecuter.ExecuteScalar(CnString, sql, null));
+                int flag = MySqlExecuter.ExecuteSQL(CnString, sql, null);
                 return flag;
             }
             else if (ID == "RepeatUpdate")
@@ -262,7 +264,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                     MySqlParameter[] parameters = {
                             new MySqlParameter("?NewCallRecordID", RecordText.Split(',')[1]),
                             new MySqlParameter("?OldCallRecordID", RecordText.Split(',')[0])};
-                    int flag = Convert.ToInt32(MySqlExecuter.ExecuteScalar(CnString, sql, parameters));
+                    int flag = MySqlExecuter.ExecuteSQL(CnString, sql, parameters);
                     return flag;
                 }
                 else
@@ -274,7 +276,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 MySqlParameter[] parameters = {
                         new MySqlParameter("?RecordText", RecordText),
                         new MySqlParameter("?RecordLogID", ID)};
-                int flag = Convert.ToInt32(MySqlExecuter.ExecuteScalar(CnString, sql, parameters));
+                int flag = MySqlExecuter.ExecuteSQL(CnString, sql, parameters);
                 return flag;
             }
 

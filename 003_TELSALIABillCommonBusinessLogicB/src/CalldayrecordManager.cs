@@ -703,6 +703,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                 string strDeptName = "";
                 foreach (var employee in employeeList)
                 {
+                    strDeptName = "";
                     dept = deptList.Find(d => d.DepartmentID == employee.DepartmentID);
                     if (dept != null)
                     {
@@ -952,6 +953,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                 if (record == null)
                 {
                     dr = tableResult.NewRow();
+                    strDeptName = "";
                     dept = deptList.Find(d => d.DepartmentID == employee.DepartmentID);
                     if (dept != null)
                     {

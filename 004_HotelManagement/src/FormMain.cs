@@ -49,6 +49,8 @@ namespace HotelManagement
         private DataGridViewTextBoxColumn Charge;
         private DataGridViewTextBoxColumn WakeDateS;
         private DataGridViewTextBoxColumn MonthPercentWarning;
+        private ToolTip tileToolTip;
+        private Font tileFont;
         public static TcpBaseClient.TcpBaseClient tcpBaseClient = null;
         public static int TCount = 0;
         public static int ACount = 0;
@@ -286,6 +288,18 @@ namespace HotelManagement
                     employees = employees.Take(100).ToList();
                 }
                 this.panWineshop.BackColor = Color.Transparent;
+                if (this.demoLayoutPanel != null)
+                {
+                    this.demoLayoutPanel.Dispose();
+                }
+                if (this.tileToolTip != null)
+                {
+                    this.tileToolTip.Dispose();
+                }
+                if (this.tileFont != null)
+                {
+                    this.tileFont.Dispose();
+                }
                 this.panWineshop.Controls.Clear();
                 Dictionary<string, string> stateColors = new Dictionary<string, string>();
                 string stateNames = this.appConfigManager.GetModel("RoomStateName_Wineshop");
@@ -338,12 +352,14 @@ namespace HotelManagement
                 }
                 this.DynamicLayout(this.demoLayoutPanel, rowCount, colCount);
                 Font labelFont = new Font("微软雅黑", 8f);
+                this.tileFont = labelFont;
                 Point roomLocation = new Point(8, 6);
                 Point stateLocation = new Point(8, 0x17);
                 Point chargeLocation = new Point(8, 40);
                 Point limitLocation = new Point(8, 0x39);
                 Size labelSize = new Size(30, 0x10);
                 ToolTip toolTip = new ToolTip();
+                this.tileToolTip = toolTip;
                 // Every one of rowCount*colCount cells gets a Panel, even past the last room.
                 // pan_MouseClick relies on this, because GetControlFromPosition then always finds
                 // a Panel. An empty cell has an empty Name, so clicking it sets _FJHMNUM to "".
@@ -1106,10 +1122,15 @@ namespace HotelManagement
         /// Joins the ExtensionNum of every checked grid row into _FJHMNUM, for example
         /// "101,102,105". When no row is checked, _FJHMNUM keeps its previous value. An empty IsJX
         /// means the action takes one room, so more than one checked row shows a message and
-        /// returns false. Any non-empty IsJX allows several rooms.
+        /// returns false. Any non-empty IsJX allows several rooms. In tile view it returns true and
+        /// leaves _FJHMNUM as set by the last tile click.
         /// </summary>
         private bool GetFJHM(string IsJX = "")
         {
+            if (!this.rbLB.Checked)
+            {
+                return true;
+            }
             int num = 0;
             StringBuilder builder = new StringBuilder();
             for (int i = 0; i < this.dgvExtension.Rows.Count; i++)
@@ -1318,11 +1339,11 @@ namespace HotelManagement
             {
                 if ((this.dgvExtension.Rows[e.RowIndex].Cells["WakeDate"].Value != null) && !string.IsNullOrEmpty(this.dgvExtension.Rows[e.RowIndex].Cells["WakeDate"].Value.ToString()))
                 {
-                    this.dgvExtension.Rows[e.RowIndex].Cells["WakeDateS"].Value = "已设置";
+                    e.Value = "已设置";
                 }
                 else
                 {
-                    this.dgvExtension.Rows[e.RowIndex].Cells["WakeDateS"].Value = "";
+                    e.Value = "";
                 }
             }
         }

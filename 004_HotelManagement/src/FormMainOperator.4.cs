@@ -521,11 +521,11 @@ namespace HotelManagement
                 // WakeDateS only shows whether this row's WakeDate has a value.
                 if (dgvExtension.Rows[e.RowIndex].Cells["WakeDate"].Value != null && !string.IsNullOrEmpty(dgvExtension.Rows[e.RowIndex].Cells["WakeDate"].Value.ToString()))
                 {
-                    dgvExtension.Rows[e.RowIndex].Cells["WakeDateS"].Value = FormLogin._Language == "English" ? "Set up" : "已设置";
+                    e.Value = FormLogin._Language == "English" ? "Set up" : "已设置";
                 }
                 else
                 {
-                    dgvExtension.Rows[e.RowIndex].Cells["WakeDateS"].Value = "";
+                    e.Value = "";
                 }
             }
         }

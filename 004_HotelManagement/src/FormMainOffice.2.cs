@@ -52,7 +52,7 @@ namespace HotelManagement
                             listNum = new List<string>();
                             for (int i = 0; i < arrFastButton.Length;i++ )
                             {
-                                if (arrFastButton[i].Split(',')[0].Length <= 0 && arrFastButton[i].Split(',')[1].Length <= 0)
+                                if (!arrFastButton[i].Contains(",") || (arrFastButton[i].Split(',')[0].Length <= 0 && arrFastButton[i].Split(',')[1].Length <= 0))
                                 { continue; }
                                 else
                                 {

@@ -375,7 +375,7 @@ namespace HotelManagement
                             List<string> numlist = new List<string>();
                             for (int _n = 0; _n < strbutton.Length; _n++)
                             {
-                                if (strbutton[_n].Split(',')[0].Length <= 0 && strbutton[_n].Split(',')[1].Length <= 0) continue;
+                                if (!strbutton[_n].Contains(",") || (strbutton[_n].Split(',')[0].Length <= 0 && strbutton[_n].Split(',')[1].Length <= 0)) continue;
                                 numlist.Add(strbutton[_n].Split(',')[1]);
                             }
                             if (numlist.Count > 0)

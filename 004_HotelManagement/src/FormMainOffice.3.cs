@@ -746,7 +746,7 @@ namespace HotelManagement
                         int id = 0;
                         if (idStr.Length > 0)
                         {
-                            string idStrSingle = idStr.Substring(0, 1);
+                            string idStrSingle = new string(idStr.TakeWhile(char.IsDigit).ToArray());
                             int.TryParse(idStrSingle, out id);
                         }
 

@@ -415,7 +415,7 @@ namespace HotelManagement
                 }
                 else if (msg.Contains("&UpdateSearch&"))
                 {
-                    loadSearchData("E");
+                    loadSearchData("CE");
                 }
                 else if (msg.Contains("&FZPWarning&"))
                 {

@@ -23,6 +23,8 @@ namespace HotelManagement
             // Runs on a worker thread. The one-second pause gives the phone-state list time to
             // show the established call before the transfer is sent.
             Thread.Sleep(1000);
+            this.Invoke(new Action(() =>
+            {
             if (txtCall.Text.Trim().Length > 0)
             {
                 
@@ -96,9 +98,10 @@ namespace HotelManagement
                     }
                 }
             }
-            // These controls are touched from the worker thread without Invoke.
+            // These controls are touched on the UI thread through Invoke.
             txtCall.Focus();
             txtCall.Text = "";
+            }));
         }
 
 
@@ -286,7 +289,7 @@ namespace HotelManagement
 
             SetNum();
 
-            if (tcpBaseClient != null && txtCall.Tag != null)
+            if (tcpBaseClient != null && txtCall.Tag != null && lblNowExt.Tag != null)
             {
                 // The success flag is raised as soon as the request is sent, without waiting for
                 // the switch to confirm.
@@ -307,8 +310,10 @@ namespace HotelManagement
         private void ThreadConference()
         {
             // After three seconds the label is set to "in meeting" whether or not the conference
-            // formed. It is written from a background thread without Invoke.
+            // formed. It is written on the UI thread through Invoke.
             Thread.Sleep(3000);
+            this.Invoke(new Action(() =>
+            {
             if (FormLogin._Language == "English")
             {
                 lblCallStates.Text = "in meeting";
@@ -317,6 +322,7 @@ namespace HotelManagement
             {
                 lblCallStates.Text = "会议中";
             }
+            }));
         }
 
         //点击会议按钮
@@ -686,6 +692,8 @@ namespace HotelManagement
                 bool flag = _HUAWEIUCeSDK.Insist(listExt, confId);//添加成员
                 if (flag)
                 {
+                    this.Invoke(new Action(() =>
+                    {
                     Button btn;
                     foreach (string item in listExt)
                     {
@@ -697,6 +705,7 @@ namespace HotelManagement
                             btn.BackColor = Color.White;
                         }
                     }
+                    }));
                 }
                 else
                 {
@@ -722,10 +731,13 @@ namespace HotelManagement
                         // The pause comes before the button is cleared, so the slot empties after
                         // a short delay. A cleared Name makes loadMeetings skip it.
                         Thread.Sleep(1500);
+                        this.Invoke(new Action(() =>
+                        {
                         btn.Name = "";
                         btn.Text = "";
                         btn.Tag = "";
                         btn.BackColor = Color.White;
+                        }));
                     }
                 }
                 else

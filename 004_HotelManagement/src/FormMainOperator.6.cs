@@ -745,7 +745,7 @@ namespace HotelManagement
             // Starts a conference by connecting the number in txtCall. The label switches to the
             // conference state later, from ThreadConference.
             SetNum();
-            if (tcpBaseClient != null && txtCall.Tag != null)
+            if (tcpBaseClient != null && txtCall.Tag != null && lblNowExt.Tag != null)
             {
                 _isConferenceSuccess = true;
                 string externNum = CommMethod.GetConfigValue("ExtensionNum");
@@ -762,11 +762,13 @@ namespace HotelManagement
         /// <summary>
         /// Runs on a background thread so the 3000 ms wait does not freeze the form. The label
         /// changes to the conference state after the wait no matter how the ConnectExt request
-        /// turned out.
+        /// turned out; it is written on the UI thread through Invoke.
         /// </summary>
         private void ThreadConference()
         {
             Thread.Sleep(3000);
+            this.Invoke(new Action(() =>
+            {
             if (FormLogin._Language == "English")
             {
                 lblCallStates.Text = "in meeting";
@@ -775,6 +777,7 @@ namespace HotelManagement
             {
                 lblCallStates.Text = "会议中";
             }
+            }));
         }
 
         /// <summary>

@@ -50,10 +50,10 @@ namespace HotelManagement
             {
                 if (e.Modifiers == Keys.Control && e.KeyCode == Keys.F)
                 {
-                    // -20 is the marker for a non-"M" tree node. Only ids containing "M" are
-                    // parsed, so an "M" id must also be numeric or Convert.ToInt32 throws.
+                    // -20 is the marker for a meeting ("M") or contacts ("C") tree node. Only
+                    // department ids, which are numeric, are parsed.
                     int tyoe = -20;
-                    if(_treeNodeID.Contains("M")){
+                    if(!_treeNodeID.Contains("M") && !_treeNodeID.Contains("C")){
                         tyoe = Convert.ToInt32(_treeNodeID);
                     }
                     _formCtrlF = new FormCtrlF(tyoe);
@@ -400,11 +400,10 @@ namespace HotelManagement
             string[] arr = obj.Split('&');
             _ExtType = arr[0];
             _Search = arr[1];
-            // This parse runs in the opposite case to the Ctrl+F handler: here the id must be
-            // numeric whenever it lacks "M". A "C" node id that is not numeric throws before the
-            // contacts branch can run.
+            // As in the Ctrl+F handler, meeting ("M") and contacts ("C") node ids stay -20, so
+            // a "C" node reaches the contacts branch.
             int type = -20;
-            if (!_treeNodeID.Contains("M"))
+            if (!_treeNodeID.Contains("M") && !_treeNodeID.Contains("C"))
             {
                 type = Convert.ToInt32(_treeNodeID);
             }

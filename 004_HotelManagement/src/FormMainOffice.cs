@@ -457,7 +457,7 @@ namespace HotelManagement
                 {
                     if (tvDepartment.Nodes[treeN].Nodes[node].Name == _treeNodeID.ToString())
                     {
-                        tvDepartment.SelectedNode.Checked = true;
+                        tvDepartment.Nodes[treeN].Nodes[node].Checked = true;
                         return;
                     }
                 }
@@ -474,7 +474,7 @@ namespace HotelManagement
             CheckForIllegalCrossThreadCalls = false;
             btnUpdateGrade.Enabled = state;
             btnBusy.Enabled = state;
-            btnBlacklist.Enabled = state;
+            btnBlacklist.Enabled = false;
             rbLB.Enabled = state;
             rbKZ.Enabled = state;
             btnOpenNoDisturb.Enabled = false;

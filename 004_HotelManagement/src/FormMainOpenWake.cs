@@ -232,6 +232,11 @@ namespace HotelManagement
                 // Only rooms found in Employee are processed; unknown numbers are skipped without
                 // a message, and a room typed twice is returned once.
                 List<Employee> list = employeeManager.GetModelList(string.Format("ExtensionNum in ({0})", valuefjs));
+                if (list.Count == 0)
+                {
+                    MessageClass.ShowMessages("保存失败");
+                    return;
+                }
 
                 foreach (var info in list)
                 {

@@ -298,7 +298,7 @@ namespace HotelManagement
                         {
                             if (lblCallStates.Text.Contains("正在转接"))
                             {
-                                CommMethod.LogWriteFunc("日志", "this.lblCallStates.Tag:" + lblCallStates.Tag.ToString(), "话机操作日志");
+                                CommMethod.LogWriteFunc("日志", "this.lblCallStates.Tag:" + lblCallStates.Tag?.ToString(), "话机操作日志");
                                 string zhuanjieflag = "";
                                 if (lblCallStates.Tag != null && lblCallStates.Tag.ToString() == callNumber)
                                 {

@@ -87,7 +87,7 @@ namespace HotelManagement
                                 // console to idle or takes the held caller back.
                                 if (lblCallStates.Text.Contains("正在转接"))
                                 {
-                                    CommMethod.LogWriteFunc("日志", "this.lblCallStates.Tag:" + lblCallStates.Tag.ToString(), "话机操作日志");
+                                    CommMethod.LogWriteFunc("日志", "this.lblCallStates.Tag:" + lblCallStates.Tag?.ToString(), "话机操作日志");
                                     string canHungUp = "";
                                     if (lblCallStates.Tag != null && lblCallStates.Tag.ToString() == callNumber)
                                     {

@@ -494,7 +494,7 @@ namespace HotelManagement
                     ot.JobNum = FormLogin.LoginName;
                     ot.TrueName = FormLogin.TrueName;
                     ot.CallOutCount = 1;
-                    ot.AnswerCount = 1;
+                    ot.AnswerCount = 0;
                     ot.ReservedFile = sDateTime.ToString("yyyy-MM-dd HH:mm:ss");
                     operatorTrafficManager.Add(ot,out error1);
 

@@ -344,7 +344,8 @@ namespace HotelManagement
                     operatorCallRecord.JobNum = FormLogin.LoginName;
                     operatorCallRecord.TrueName = FormLogin.TrueName;
                     // Outgoing calls are recorded as answered when the dial event arrives, and
-                    // also count once toward both outgoing and answered traffic.
+                    // count once toward outgoing traffic; answered traffic is counted when the
+                    // call is established.
                     operatorCallRecord.CallMethod = "已接";
                     string v2 = "";
                     operatorCallRecordManager.Add(operatorCallRecord, out v2);
@@ -353,7 +354,7 @@ namespace HotelManagement
                     operatorTraffic.JobNum = FormLogin.LoginName;
                     operatorTraffic.TrueName = FormLogin.TrueName;
                     operatorTraffic.CallOutCount = 1;
-                    operatorTraffic.AnswerCount = 1;
+                    operatorTraffic.AnswerCount = 0;
                     operatorTraffic.ReservedFile = dt.ToString("yyyy-MM-dd HH:mm:ss");
                     operatorTrafficManager.Add(operatorTraffic, out v2);
                 }

@@ -19,9 +19,9 @@ namespace HotelManagement
         private void HandleCallStateAll()
         {
             setControlStatus(false);
-            panMenu.Controls.Clear();
-            panCallStatus.Controls.Clear();
-            panCallMissed.Controls.Clear();
+            FormMainOperator.ClearRows(panMenu);
+            FormMainOperator.ClearRows(panCallStatus);
+            FormMainOperator.ClearRows(panCallMissed);
             _panels_IncomingCallQueue.Clear();
             for (int i = listPhoneState.Count - 1; i >= 0; i--)
             {

@@ -471,9 +471,9 @@ namespace HotelManagement
             // state brings them back, through setCallStatus, so with no current call they stay
             // hidden.
             setControlStatus(false);
-            panMenu.Controls.Clear();
-            panCallStatus.Controls.Clear();
-            panCallMissed.Controls.Clear();
+            ClearRows(panMenu);
+            ClearRows(panCallStatus);
+            ClearRows(panCallMissed);
             // Walks the list from the end and places each new row below the existing ones, so the
             // last entry in listPhoneState shows at the top of its panel. Null entries are skipped
             // instead of stopping the rebuild.
@@ -625,7 +625,9 @@ namespace HotelManagement
         private void HandlePanel(Panel pan, string callNumber)
         {
             int i = 0;
-            foreach (Control c in pan.Controls)
+            Control[] rows = new Control[pan.Controls.Count];
+            pan.Controls.CopyTo(rows, 0);
+            foreach (Control c in rows)
             {
                 if (c.GetType() == typeof(Panel))
                 {
@@ -641,6 +643,27 @@ namespace HotelManagement
                         p.Location = new Point(2, 38 * i + 3);
                         i++;
                     }
+                }
+            }
+        }
+
+        internal static void ClearRows(Panel pan)
+        {
+            while (pan.Controls.Count > 0)
+            {
+                Control row = pan.Controls[0];
+                List<Font> fonts = new List<Font>();
+                foreach (Control c in row.Controls)
+                {
+                    if (c.Font != row.Font)
+                    {
+                        fonts.Add(c.Font);
+                    }
+                }
+                row.Dispose();
+                foreach (Font f in fonts)
+                {
+                    f.Dispose();
                 }
             }
         }

@@ -507,11 +507,10 @@ namespace HotelManagement
                 for (int j = 0; j < this.tvDepartment.Nodes[i].Nodes.Count; j++)
                 {
                     // The loop looks at the first two levels of the tree only. On the first child
-                    // whose Name equals _treeNodeID, it checks SelectedNode, not the matching
-                    // node, and stops. If SelectedNode is null at that point, this throws.
+                    // whose Name equals _treeNodeID, it checks that matching node and stops.
                     if (this.tvDepartment.Nodes[i].Nodes[j].Name == _treeNodeID.ToString())
                     {
-                        this.tvDepartment.SelectedNode.Checked = true;
+                        this.tvDepartment.Nodes[i].Nodes[j].Checked = true;
                         return;
                     }
                 }

@@ -65,7 +65,7 @@ namespace HotelManagement
             DateTime time2 = Convert.ToDateTime(this.dtpEndTime.Value.ToString("HH:mm:ss"));
             // A manual start is allowed only when setStatus's window test would be false. Now
             // equal to either bound counts as outside.
-            if ((DateTime.Now <= time) || (DateTime.Now >= time2))
+            if ((time <= time2) ? ((DateTime.Now <= time) || (DateTime.Now >= time2)) : ((DateTime.Now <= time) && (DateTime.Now >= time2)))
             {
                 AppConfig config = new AppConfig
                 {
@@ -311,7 +311,7 @@ namespace HotelManagement
             {
                 DateTime time = Convert.ToDateTime(this.dtpStartTime.Value.ToString("HH:mm:ss"));
                 DateTime time2 = Convert.ToDateTime(this.dtpEndTime.Value.ToString("HH:mm:ss"));
-                if ((DateTime.Now > time) && (DateTime.Now < time2))
+                if ((time <= time2) ? ((DateTime.Now > time) && (DateTime.Now < time2)) : ((DateTime.Now > time) || (DateTime.Now < time2)))
                 {
                     this.lblStatus.Text = "夜审中停止抛账";
                     this.lblStatus.ForeColor = Color.Red;

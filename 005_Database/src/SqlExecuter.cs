@@ -48,15 +48,15 @@ namespace Database
         }
 
         /// <summary>
-        /// Returns null on failure; a connection-open or command failure skips Close, leaving the
-        /// connection to the finalizer.
+        /// Returns null on failure; the connection is disposed on both success and failure.
         /// </summary>
         public static object ExecuteScalar(string CnString, string SqlString)
         {
             object obj2;
+            SqlConnection connection = null;
             try
             {
-                SqlConnection connection = new SqlConnection(CnString);
+                connection = new SqlConnection(CnString);
                 connection.Open();
                 SqlCommand command = new SqlCommand(SqlString, connection);
                 obj2 = command.ExecuteScalar();
@@ -70,6 +70,13 @@ namespace Database
                 obj2 = null;
                 Log.WriteLog("SqlString:" + SqlString, LogType.DebugWarning);
                 Log.WriteLog(exception, LogType.DebugWarning);
+            }
+            finally
+            {
+                if (connection != null)
+                {
+                    connection.Dispose();
+                }
             }
             return obj2;
         }
@@ -149,9 +156,10 @@ namespace Database
         private static int ExecuteSQL(string CnString, string SqlString, string OPType, string OPTable, string LoginUser, string MachIP, string MachName)
         {
             int num = 0;
+            SqlConnection connection = null;
             try
             {
-                SqlConnection connection = new SqlConnection(CnString);
+                connection = new SqlConnection(CnString);
                 connection.Open();
                 SqlCommand cmd = new SqlCommand(SqlString, connection);
                 cmd.ExecuteNonQuery();
@@ -203,6 +211,13 @@ namespace Database
                 num = -1;
                 Log.WriteLog("SqlString:" + SqlString, LogType.DebugWarning);
                 Log.WriteLog(exception, LogType.DebugWarning);
+            }
+            finally
+            {
+                if (connection != null)
+                {
+                    connection.Dispose();
+                }
             }
             return num;
         }

@@ -197,7 +197,7 @@ namespace Database
 				for (int i = 0; i < array.Length; i++)
 				{
 					SqlParameter sqlParameter = array[i];
-					if (sqlParameter.Value == null || sqlParameter.Value.ToString().Length <= 0)
+					if (sqlParameter.Direction == ParameterDirection.Input && (sqlParameter.Value == null || sqlParameter.Value.ToString().Length <= 0))
 					{
 						dictionary.Add(sqlParameter.ParameterName, DBNull.Value);
 					}

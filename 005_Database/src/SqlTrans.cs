@@ -291,10 +291,16 @@ namespace Database
         {
             if (this.m_Conn != null)
             {
-                this.m_Trans.Rollback();
-                this.m_Conn.Close();
-                this.m_Trans = null;
-                this.m_Conn = null;
+                try
+                {
+                    this.m_Trans.Rollback();
+                }
+                finally
+                {
+                    this.m_Conn.Close();
+                    this.m_Trans = null;
+                    this.m_Conn = null;
+                }
             }
         }
 

@@ -74,6 +74,7 @@ namespace TcpBaseClient
         }
 
         bool isClosed = true;
+        volatile int closeCount = 0;
         public string PBXName
         {
             get { return pbxName; }
@@ -180,6 +181,7 @@ namespace TcpBaseClient
             string messageString = string.Empty;
             string s = string.Empty;
             Exception tempEx = null;
+            NetworkStream receiveStream = stream;
             try
             {
                 while (isStart)
@@ -229,9 +231,9 @@ namespace TcpBaseClient
                     else if (EndString != string.Empty)
                     {
                         messageString += s;
-                        // Only the newest chunk is searched, so a marker split across two reads
-                        // stays buffered until a later chunk itself holds the whole marker.
-                        if (s.Contains(endString))
+                        // The whole buffer is searched, so a marker split across two reads is
+                        // found once its second part arrives.
+                        if (messageString.Contains(endString))
                         {
                             while (messageString.Contains(EndString))
                             {
@@ -262,7 +264,7 @@ namespace TcpBaseClient
                 // second message check here is longer than the one above, so the two filters can
                 // disagree.
                 if (isStart)
-                    if (tempEx == null || (!tempEx.Message.Contains("WSACancelBlockingCall") && !tempEx.Message.Contains("无法从传输连接中读取数据: 您的主机中的软件放弃了一个已建立的连接")))
+                    if (tempEx == null || stream == receiveStream || (!tempEx.Message.Contains("WSACancelBlockingCall") && !tempEx.Message.Contains("无法从传输连接中读取数据: 您的主机中的软件放弃了一个已建立的连接")))
                     {
                         Close();
                         if (isAutoConnect)
@@ -282,9 +284,10 @@ namespace TcpBaseClient
         void AutoConnect()
         {
             int reConnectCount = 0;
+            int closeVersion = closeCount;
             // Retries every second for the first nine failures, then once a minute, until
-            // StartReceive succeeds.
-            while (StartReceive(receiveBufSize) != 0)
+            // StartReceive succeeds or Close is called.
+            while (closeVersion == closeCount && StartReceive(receiveBufSize) != 0)
             {
                 reConnectCount++;
                 if (reConnectCount < 10)
@@ -302,10 +305,12 @@ namespace TcpBaseClient
         {
             isStart = false;
             isClosed = true;
+            closeCount++;
             if (client != null)
             {
                 client.Client.Close();
-                stream.Close();
+                if (stream != null)
+                    stream.Close();
                 client.Close();
             }
         }

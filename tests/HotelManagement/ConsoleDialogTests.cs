@@ -269,6 +269,61 @@ namespace Tests.HotelManagement
         }
 
         [Fact]
+        public void CtrlFSearchesFromAMeetingOrContactsNodeOfTheOfficeConsole()
+        {
+            RoomData.Sql("delete from d_ContactsList where ContactName='赵六'");
+            RoomData.Sql("insert into d_ContactsList (UserName, ContactName, MobilePhone, ContactsDirectoryID) values ('admin', '赵六', '13800000007', 1)");
+            AtConsole<FormMainOffice>(console =>
+            {
+                FieldInfo node = console.GetType().GetField("_treeNodeID", BindingFlags.NonPublic | BindingFlags.Static);
+                Call(console, "loadSearchData", "C");
+                try
+                {
+                    foreach (string id in new[] { "M1", "C0" })
+                    {
+                        node.SetValue(null, id);
+                        new RoomDialogDriver().Run(() => RoomDialogDriver.PressKey(console, Keys.F, Keys.Control), On<FormCtrlF>(f => Press(f, "btnSearch")));
+                    }
+                }
+                finally
+                {
+                    node.SetValue(null, "-20");
+                }
+                DataGridView grid = (DataGridView)console.Controls.Find("dgvContacts", true)[0];
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["ContactName"].Value.ToString() == "赵六");
+            });
+            RoomData.Sql("delete from d_ContactsList where ContactName='赵六'");
+        }
+
+        [Fact]
+        public void NightAuditRunningPastMidnightShowsAndRefusesAManualStart()
+        {
+            AppConfigManager appConfig = new AppConfigManager();
+            string err;
+            DateTime now = DateTime.Now;
+            appConfig.Update(new AppConfig { ItemKey = "IsNightTrial", ItemValue = "true" }, out err);
+            appConfig.Update(new AppConfig { ItemKey = "NightTrialTime", ItemValue = now.AddHours(-1).ToString("HH:mm:ss") + "," + now.AddHours(-2).ToString("HH:mm:ss") }, out err);
+            try
+            {
+                AtConsole<FormMainOperator>(console =>
+                {
+                    string status = null;
+                    RoomDialogDriver ui = new RoomDialogDriver();
+                    ui.Run(() => RoomDialogDriver.Press(console, "btnNightTrial_Click"),
+                        On<FormNightTrial>(f => { status = f.Controls.Find("lblStatus", true)[0].Text; Press(f, "button1"); }),
+                        () => { if (ui.Messages.Count == 0) return false; RoomDialogDriver.Find<FormNightTrial>().Close(); return true; });
+                    Assert.Equal("夜审中停止抛账", status);
+                    Assert.Equal(new[] { "当前时间在夜审时间范围内 不能手动开启" }, ui.Messages);
+                });
+            }
+            finally
+            {
+                appConfig.Update(new AppConfig { ItemKey = "IsNightTrial", ItemValue = "false" }, out err);
+                appConfig.Update(new AppConfig { ItemKey = "NightTrialTime", ItemValue = "02:00:00,03:00:00" }, out err);
+            }
+        }
+
+        [Fact]
         public void PromptSettingsAreSavedAndTakenByTheConsoles()
         {
             AppConfigManager appConfig = new AppConfigManager();

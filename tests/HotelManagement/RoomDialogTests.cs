@@ -1,5 +1,6 @@
 ﻿using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using HotelManagement;
 using MySql.Data.MySqlClient;
@@ -96,6 +97,27 @@ namespace Tests.HotelManagement
             Assert.Equal("空脏房", room.RoomState);
             Assert.Equal("内线", room.ExtensionGrade);
             Assert.NotNull(room.CheckOutDate);
+        }
+
+        [Fact]
+        public void InTileViewCheckOutTakesTheClickedRoomNotARowTickedInTheList()
+        {
+            RoomData.Reset();
+            using (MiddlewareProcess middleware = new MiddlewareProcess())
+            {
+                AtHotelDesk(middleware, desk =>
+                {
+                    DataGridView grid = (DataGridView)desk.Controls.Find("dgvExtension", true)[0];
+                    grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ExtensionNum"].Value.ToString() == "T703").Cells["CheckAll"].Value = true;
+                    ((RadioButton)desk.Controls.Find("rbKZ", true)[0]).Checked = true;
+                    desk.GetType().GetMethod("pan_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(desk, new object[] { desk.Controls.Find("T701", true)[0], null });
+                    RoomDialogDriver ui = new RoomDialogDriver();
+                    ui.Run(() => RoomDialogDriver.Press(desk, "btnCheckOut_Click"), On<FormMainCheckOut>(f => RoomDialogDriver.Click(f, "tsbSave")));
+                    Assert.Equal(new[] { "保存成功" }, ui.Messages);
+                });
+                Assert.True(middleware.Received("&&CheckInOut&&T701,内线,Out,张三,中文"));
+            }
+            Assert.Equal("入住", RoomData.Get("T703").ReservedFile);
         }
 
         [Fact]

@@ -90,6 +90,12 @@ namespace Tests.TcpBaseClient
             PeerSends("true\r\nfalse\r\npart");
             WaitFor(() => { lock (received) return received.Count == 2; });
             Assert.Equal(new[] { "true\r\n", "false\r\n" }, received);
+            // A marker split across two reads ends the message when its second half arrives.
+            PeerSends("\r");
+            Thread.Sleep(300);
+            PeerSends("\n");
+            WaitFor(() => { lock (received) return received.Count == 3; });
+            Assert.Equal("part\r\n", received[2]);
         }
 
         [Fact]

@@ -879,7 +879,7 @@ namespace HotelManagement
             // After contacts are edited, the local data is reloaded and the server is sent
             // "&UpdateSearch&".
             loadSearchData("C");
-            ttread();
+            LoadDepartmentTree();
             if (tcpBaseClient != null)
             {
                 tcpBaseClient.Send("&UpdateSearch&" + "\r\n");

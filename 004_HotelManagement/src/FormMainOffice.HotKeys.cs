@@ -52,11 +52,11 @@ namespace HotelManagement
                 {
                     // -20 is the marker for a meeting ("M") or contacts ("C") tree node. Only
                     // department ids, which are numeric, are parsed.
-                    int tyoe = -20;
+                    int type = -20;
                     if(!_treeNodeID.Contains("M") && !_treeNodeID.Contains("C")){
-                        tyoe = Convert.ToInt32(_treeNodeID);
+                        type = Convert.ToInt32(_treeNodeID);
                     }
-                    _formCtrlF = new FormCtrlF(tyoe);
+                    _formCtrlF = new FormCtrlF(type);
                     _formCtrlF.SearchEvent += new Action<string>(FormCtrlF_SearchEvent);
                     _formCtrlF.ShowDialog();
                 }

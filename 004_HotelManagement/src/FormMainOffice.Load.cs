@@ -467,8 +467,8 @@ namespace HotelManagement
             // Integer division. For example, 1080 / 135 = 8.
             ACount = Screen.PrimaryScreen.Bounds.Height / 135;
 
-            ttread();
-            Thread thread = new Thread(tcptread)
+            LoadDepartmentTree();
+            Thread thread = new Thread(ConnectTcpServer)
             {
                 IsBackground = true
             };
@@ -641,7 +641,7 @@ namespace HotelManagement
                             id = Convert.ToInt32(_treeNodeID);
                         }
                         // A positive id means a department is selected, so the exchange is polled
-                        // every pass. id 0 is the company root (named "0" in ttread) and only
+                        // every pass. id 0 is the company root (named "0" in LoadDepartmentTree) and only
                         // clears the labels.
                         if (id > 0)
                         {
@@ -841,7 +841,7 @@ namespace HotelManagement
             return warr;
         }
 
-        private void tcptread()
+        private void ConnectTcpServer()
         {
             tcpBaseClient.ReceiveEvent += client_ReceiveEvent;
             tcpBaseClient.exceptionEvent += client_exceptionEvent;
@@ -882,7 +882,7 @@ namespace HotelManagement
             }
         }
 
-        private void ttread()
+        private void LoadDepartmentTree()
         {
             tvDepartment.Nodes.Clear();
             if (_isConference == "true")

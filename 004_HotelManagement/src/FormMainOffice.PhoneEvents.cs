@@ -885,7 +885,7 @@ namespace HotelManagement
                     foreach (var phone in phoneMsg)
                     {
                         // IPEXT entries are "/"-separated, with field 2 holding the extension.
-                        // With 8 or more fields, field 7 goes to TTDD. With exactly 6 fields, the
+                        // With 8 or more fields, field 7 goes to ShowCallTime. With exactly 6 fields, the
                         // line is shown idle and the timer reset. Only the first entry matching
                         // this extension is used.
                         if (phone.Contains("IPEXT"))
@@ -897,7 +897,7 @@ namespace HotelManagement
                                 {
                                     if (arr[2] == lblCallNumber.Text)
                                     {
-                                        operateTTDelegate = new OperateTTDelegate(TTDD);
+                                        operateTTDelegate = new OperateTTDelegate(ShowCallTime);
                                         this.Invoke(operateTTDelegate, new object[] { arr[7] });
                                         break;
                                     }
@@ -911,7 +911,7 @@ namespace HotelManagement
                                     if (arr[2] == lblCallNumber.Text)
                                     {
 
-                                        operateTTDelegate = new OperateTTDelegate(TTDD);
+                                        operateTTDelegate = new OperateTTDelegate(ShowCallTime);
                                         this.Invoke(operateTTDelegate, new object[] { "0" });
                                         if (FormLogin._Language == "English")
                                         {
@@ -959,7 +959,7 @@ namespace HotelManagement
         /// <summary>
         /// Null or non-numeric input shows 00:00:00.
         /// </summary>
-        private void TTDD(object obj)
+        private void ShowCallTime(object obj)
         {
 
 

@@ -392,7 +392,7 @@ namespace HotelManagement
         /// <summary>
         /// 开会选中 自动 定位。
         /// </summary>
-        private void SellectedNodeTreeView()
+        private void SelectedNodeTreeView()
         {
 
             this.tvDepartment.SelectedNode = this.NodeC;

@@ -429,11 +429,11 @@ namespace HotelManagement
             // Integer division by 135. For example, a 1080-pixel-high screen gives 8 and a
             // 1050-pixel-high screen gives 7.
             ACount = (Screen.PrimaryScreen.Bounds.Height / 135);
-            ttread();
+            LoadDepartmentTree();
 
-            Thread tcptreadS = new Thread(new ThreadStart(tcptread));
-            tcptreadS.IsBackground = true;
-            tcptreadS.Start();
+            Thread tcpThread = new Thread(new ThreadStart(ConnectTcpServer));
+            tcpThread.IsBackground = true;
+            tcpThread.Start();
 
             string WakePBXConnection = appConfigManager.GetModel("WakePBXConnection");
             if (!string.IsNullOrEmpty(WakePBXConnection))
@@ -532,7 +532,7 @@ namespace HotelManagement
 
         }
         //连接TCP
-        private void tcptread()
+        private void ConnectTcpServer()
         {
             // The handlers are attached before Init, so the connect and exception callbacks are
             // already in place when Init runs.
@@ -558,7 +558,7 @@ namespace HotelManagement
                     JDControlState(true);
 
                     tcpBaseClient.StartReceive(2048);
-                    // "-1" is the personal contacts root built in ttread. When it is selected, both
+                    // "-1" is the personal contacts root built in LoadDepartmentTree. When it is selected, both
                     // display toggles are disabled instead of loading the block view.
                     if (tvDepartment.SelectedNode.Name != "-1")
                     {
@@ -578,7 +578,7 @@ namespace HotelManagement
         }
 
         //连接树按钮
-        private void ttread()
+        private void LoadDepartmentTree()
         {
             tvDepartment.Nodes.Clear();
             //通讯录排序方式

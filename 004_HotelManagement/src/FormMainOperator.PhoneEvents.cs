@@ -713,7 +713,7 @@ namespace HotelManagement
                             {
                                 if (sc[0].Contains("IPEXT") && sc[2] == lblCallNumber.Text)
                                 {
-                                    this.operateTTDelegate = new OperateTTDelegate(TTDD);
+                                    this.operateTTDelegate = new OperateTTDelegate(ShowCallTime);
                                     this.Invoke(operateTTDelegate, new object[] { sc[7] });
                                     break;
                                 }
@@ -722,11 +722,11 @@ namespace HotelManagement
                             {
                                 if (sc[0].Contains("IPEXT") && sc[2] == lblCallNumber.Text)
                                 {
-                                    this.operateTTDelegate = new OperateTTDelegate(TTDD);
+                                    this.operateTTDelegate = new OperateTTDelegate(ShowCallTime);
                                     this.Invoke(operateTTDelegate, "0");
 
                                     // This label is set from the worker thread started by the
-                                    // timer, unlike the TTDD call just above, which is marshalled
+                                    // timer, unlike the ShowCallTime call just above, which is marshalled
                                     // through Invoke.
                                     if (FormLogin._Language == "English")
                                         lblCallStates.Text = "In idle";
@@ -744,7 +744,7 @@ namespace HotelManagement
 
             }
         }
-        private void TTDD(object obj)
+        private void ShowCallTime(object obj)
         {
             if (obj != null)
             {

@@ -631,7 +631,7 @@ namespace HotelManagement
             {
                 if (c.GetType() == typeof(Panel))
                 {
-                    Panel p = (Panel)(object)c;
+                    Panel p = (Panel)c;
                     if (p.Name == callNumber)
                     {
                         pan.Controls.Remove(p);

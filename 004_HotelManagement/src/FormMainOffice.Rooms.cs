@@ -46,7 +46,7 @@ namespace HotelManagement
                         string[] arrFastButton = _FastButton.Split('‖');
                         // Fast-button numbers are collected only when _FastButton splits into
                         // exactly 16 "name,number" entries. The number is the part after the
-                        // comma, and entries with both parts empty are skipped.
+                        // comma, and entries without a comma or with both parts empty are skipped.
                         if (arrFastButton.Length == 16)
                         {
                             listNum = new List<string>();

@@ -369,7 +369,7 @@ namespace HotelManagement
                     {
                         string[] strbutton = _FastButton.Split('‖');
                         // Only a fast-button setting with exactly ten '‖'-separated "a,b" entries
-                        // is handled. Entries with both parts empty are skipped.
+                        // is handled. Entries without a comma or with both parts empty are skipped.
                         if (strbutton.Length == 10)
                         {
                             List<string> numlist = new List<string>();

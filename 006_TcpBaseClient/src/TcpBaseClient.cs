@@ -233,17 +233,14 @@ namespace TcpBaseClient
                         messageString += s;
                         // The whole buffer is searched, so a marker split across two reads is
                         // found once its second part arrives.
-                        if (messageString.Contains(endString))
+                        while (messageString.Contains(EndString))
                         {
-                            while (messageString.Contains(EndString))
-                            {
-                                int index = messageString.IndexOf(EndString);
-                                // The emitted message keeps its end marker.
-                                singleMessageString = messageString.Substring(0, index + EndString.Length);
-                                messageString = messageString.Substring(index + EndString.Length);
-                                if (ReceiveEvent != null)
-                                    ReceiveEvent(singleMessageString);
-                            }
+                            int index = messageString.IndexOf(EndString);
+                            // The emitted message keeps its end marker.
+                            singleMessageString = messageString.Substring(0, index + EndString.Length);
+                            messageString = messageString.Substring(index + EndString.Length);
+                            if (ReceiveEvent != null)
+                                ReceiveEvent(singleMessageString);
                         }
                     }
                 }

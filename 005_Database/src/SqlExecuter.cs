@@ -61,8 +61,6 @@ namespace Database
                 SqlCommand command = new SqlCommand(SqlString, connection);
                 obj2 = command.ExecuteScalar();
                 command.Dispose();
-                connection.Close();
-                connection.Dispose();
             }
             catch (Exception exception)
             {
@@ -202,8 +200,6 @@ namespace Database
                 }
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
-                connection.Close();
-                connection.Dispose();
             }
             catch (Exception exception)
             {

@@ -57,6 +57,15 @@ namespace HotelManagement
             this.setStatus();
         }
 
+        /// <summary>
+        /// Whether the clock lies strictly inside the night window; a start later than the end
+        /// means the window runs past midnight.
+        /// </summary>
+        internal static bool InNightWindow(DateTime start, DateTime end)
+        {
+            return (start <= end) ? ((DateTime.Now > start) && (DateTime.Now < end)) : ((DateTime.Now > start) || (DateTime.Now < end));
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             // The round trip through HH:mm:ss drops the picker's date and uses today's, so only
@@ -65,7 +74,7 @@ namespace HotelManagement
             DateTime time2 = Convert.ToDateTime(this.dtpEndTime.Value.ToString("HH:mm:ss"));
             // A manual start is allowed only when setStatus's window test would be false. Now
             // equal to either bound counts as outside.
-            if ((time <= time2) ? ((DateTime.Now <= time) || (DateTime.Now >= time2)) : ((DateTime.Now <= time) && (DateTime.Now >= time2)))
+            if (!InNightWindow(time, time2))
             {
                 AppConfig config = new AppConfig
                 {
@@ -311,7 +320,7 @@ namespace HotelManagement
             {
                 DateTime time = Convert.ToDateTime(this.dtpStartTime.Value.ToString("HH:mm:ss"));
                 DateTime time2 = Convert.ToDateTime(this.dtpEndTime.Value.ToString("HH:mm:ss"));
-                if ((time <= time2) ? ((DateTime.Now > time) && (DateTime.Now < time2)) : ((DateTime.Now > time) || (DateTime.Now < time2)))
+                if (InNightWindow(time, time2))
                 {
                     this.lblStatus.Text = "夜审中停止抛账";
                     this.lblStatus.ForeColor = Color.Red;

@@ -66,7 +66,7 @@ namespace HotelManagement
             // This is the exact complement of the window test in setStatus. A manual start is
             // refused only while the status would already show the audit running; the bounds
             // themselves count as outside.
-            if ((time <= time2) ? ((DateTime.Now <= time) || (DateTime.Now >= time2)) : ((DateTime.Now <= time) && (DateTime.Now >= time2)))
+            if (!FormNightTrial.InNightWindow(time, time2))
             {
                 AppConfig config = new AppConfig
                 {
@@ -311,7 +311,7 @@ namespace HotelManagement
             {
                 DateTime time = Convert.ToDateTime(this.dtpStartTime.Value.ToString("HH:mm:ss"));
                 DateTime time2 = Convert.ToDateTime(this.dtpEndTime.Value.ToString("HH:mm:ss"));
-                if ((time <= time2) ? ((DateTime.Now > time) && (DateTime.Now < time2)) : ((DateTime.Now > time) || (DateTime.Now < time2)))
+                if (FormNightTrial.InNightWindow(time, time2))
                 {
                     this.lblStatus.Text = "Stop paying at night";
                     this.lblStatus.ForeColor = Color.Red;

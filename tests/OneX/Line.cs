@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
+using System.Reflection;
 using OneXAdapterSample;
 using PhoneSystemStandIn;
 using Xunit;
@@ -31,6 +33,19 @@ namespace Tests.OneX
                 string got;
                 Assert.True(events.TryTake(out got, 5000), "no event; expected " + text);
                 Assert.Equal(text, got);
+            }
+        }
+
+        /// <summary>
+        /// The adapter raises an event while it handles the event's batch under its queue's lock; taking that lock
+        /// waits until the rest of the handling (its maps, a transfer it was told to make) is done.
+        /// </summary>
+        public void Settle()
+        {
+            object service = typeof(OneXSendMethod).GetField("service", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Phone);
+            ICollection queue = (ICollection)service.GetType().GetField("eventQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
+            lock (queue.SyncRoot)
+            {
             }
         }
 

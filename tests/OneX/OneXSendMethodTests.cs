@@ -145,6 +145,8 @@ namespace Tests.OneX
             Line.Eventually(() => b.Phone.Answer(aNumber));
             a.Expect("Connected " + bNumber);
             b.Expect("Connected " + aNumber);
+            a.Settle();
+            b.Settle();
         }
     }
 }

@@ -70,8 +70,8 @@ namespace Tests.OneX
                 Line.Eventually(() => a.Phone.DicCallStatus.ContainsKey("202"));
 
                 Assert.True(a.Phone.HoldOrUnHold("202"));
-                a.Expect("OnHold 202");
-                b.Expect("OnHold 201");
+                a.Expect("Connected 202");
+                b.Expect("Connected 201");
                 Line.Eventually(() => !a.Phone.DicCallStatus.ContainsKey("202"));
             }
         }

@@ -1179,7 +1179,7 @@ namespace OneXAdapterSample
             }
         }
         /// <summary>
-        /// Handles a call taken off hold. For a known connection it raises a status event unless
+        /// Handles a call taken off hold. For a known connection it raises Connected unless
         /// the number is the agent's own, and removes the held marker so the next HoldOrUnHold
         /// sends a hold again.
         /// </summary>
@@ -1199,7 +1199,7 @@ namespace OneXAdapterSample
                     }
                     if (GetCallStatusEvent != null && ss.Length > 0)
                     {
-                        GetCallStatusEvent(CallNotificationStatus.OnHold, ss);
+                        GetCallStatusEvent(CallNotificationStatus.Connected, ss);
 
                     }
                     if (DicCallStatus.ContainsKey(callingDevice))

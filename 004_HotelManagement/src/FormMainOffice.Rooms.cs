@@ -118,11 +118,11 @@ namespace HotelManagement
                                             // back to the light blue (201, 218, 236).
                                             if (strExtensionStatus.Contains(lbExtNo.Tag.ToString()))
                                             {
-                                                pan.BackColor = Color.Pink;
+                                                this.Invoke((EventHandler)delegate { pan.BackColor = Color.Pink; });
                                             }
                                             else
                                             {
-                                                pan.BackColor = Color.FromArgb(201, 218, 236);
+                                                this.Invoke((EventHandler)delegate { pan.BackColor = Color.FromArgb(201, 218, 236); });
                                             }
                                         }
                                     }
@@ -143,11 +143,11 @@ namespace HotelManagement
                                         {
                                             if (strExtensionStatus.Contains(frow.Cells["ExtensionNum"].Value.ToString()))
                                             {
-                                                frow.DefaultCellStyle.BackColor = Color.Pink;
+                                                this.Invoke((EventHandler)delegate { frow.DefaultCellStyle.BackColor = Color.Pink; });
                                             }
                                             else
                                             {
-                                                frow.DefaultCellStyle.BackColor = Color.White;
+                                                this.Invoke((EventHandler)delegate { frow.DefaultCellStyle.BackColor = Color.White; });
                                             }
                                         }
                                     }
@@ -161,11 +161,11 @@ namespace HotelManagement
                                         {
                                             if (strExtensionStatus.Contains(Crow.Cells["OfficePhone"].Value.ToString()))
                                             {
-                                                Crow.DefaultCellStyle.BackColor = Color.Pink;
+                                                this.Invoke((EventHandler)delegate { Crow.DefaultCellStyle.BackColor = Color.Pink; });
                                             }
                                             else
                                             {
-                                                Crow.DefaultCellStyle.BackColor = Color.White;
+                                                this.Invoke((EventHandler)delegate { Crow.DefaultCellStyle.BackColor = Color.White; });
                                             }
                                         }
                                     }
@@ -238,7 +238,7 @@ namespace HotelManagement
                             // at that spot is updated.
                             if (lb.Location == point)
                             {
-                                lb.Text = state;
+                                this.Invoke((EventHandler)delegate { lb.Text = state; });
                                 break;
                             }
                         }

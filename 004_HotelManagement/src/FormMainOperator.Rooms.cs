@@ -53,6 +53,18 @@ namespace HotelManagement
                     list1 = list1.Take(100).ToList();
                 }
                 this.panWineshop.BackColor = Color.Transparent;
+                if (this.demoLayoutPanel != null)
+                {
+                    this.demoLayoutPanel.Dispose();
+                }
+                if (this.tileToolTip != null)
+                {
+                    this.tileToolTip.Dispose();
+                }
+                if (this.tileFont != null)
+                {
+                    this.tileFont.Dispose();
+                }
 
                 this.panWineshop.Controls.Clear();
 
@@ -98,6 +110,7 @@ namespace HotelManagement
 
                 Font font = new Font("微软雅黑", 8);
                 if (FormLogin._Language == "English") font = new Font("Consolas", 8);
+                this.tileFont = font;
                 // The call-status thread finds the phone label by its location, so point5 must
                 // stay equal to the point it checks.
                 Point point1 = new Point(8, 3);
@@ -107,6 +120,7 @@ namespace HotelManagement
                 Point point5 = new Point(8, 62);
                 Size size1 = new Size(30, 16);
                 ToolTip toolTip = new ToolTip();
+                this.tileToolTip = toolTip;
                 List<TablePanel> listTablePanel = new List<TablePanel>();
 
                 for (int n = 0; n < y1; n++)
@@ -351,8 +365,8 @@ namespace HotelManagement
             }
         }
         /// <summary>
-        /// Polls once a second. It runs on a worker thread and sets control properties directly,
-        /// outside the UI thread.
+        /// Polls once a second. It runs on a worker thread and sets control properties on the UI
+        /// thread through Invoke.
         /// </summary>
         public void ThreadMethod(Object ParObject)
         {
@@ -400,11 +414,11 @@ namespace HotelManagement
                                         {
                                             if (_board.Contains(la.Tag.ToString()))
                                             {
-                                                pan.BackColor = Color.Pink;
+                                                this.Invoke((EventHandler)delegate { pan.BackColor = Color.Pink; });
                                             }
                                             else
                                             {
-                                                pan.BackColor = Color.FromArgb(201, 218, 236);
+                                                this.Invoke((EventHandler)delegate { pan.BackColor = Color.FromArgb(201, 218, 236); });
                                             }
                                         }
                                     }
@@ -462,7 +476,7 @@ namespace HotelManagement
                             lab = (Label)ctrl;
                             if (lab.Location == _point5)
                             {
-                                lab.Text = _ASManager;
+                                this.Invoke((EventHandler)delegate { lab.Text = _ASManager; });
                                 break;
                             }
                         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Text;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -22,6 +23,8 @@ namespace HotelManagement
         private Thread myThread;
 
         private TableLayoutPanel demoLayoutPanel;
+        private ToolTip tileToolTip;
+        private Font tileFont;
 
         public OperateCallState operateCallState;
         public OperateTimeDelegate1 operateTimeDelegate1;

@@ -344,14 +344,21 @@ namespace Tests.HotelManagement
                 ShowConsole<FormMainOperator>(NewListener(), console =>
                 {
                     Assert.True(Pump(() => cti.WaitFor("connected")), "the console did not connect to the CTI server");
-                    // 查询 builds the tiles anew over the same CTI link.
+                    Func<string, Label> mark = room => ((List<TablePanel>)Get(console, "_TablePanels")).Find(t => t.ExtensionNum == room)
+                        .Pan.Controls.OfType<Label>().First(l => l.Location == new System.Drawing.Point(8, 62));
+                    Control oldTile = mark("8101").Parent;
+                    // 查询 builds the tiles anew over the same CTI link, and lets the old ones go.
                     Find<Button>(console, "btnSearch").PerformClick();
+                    Assert.True(oldTile.IsDisposed, "the old tile was kept");
+                    List<int> writers = new List<int>();
+                    mark("8101").TextChanged += (sender, e) => writers.Add(Thread.CurrentThread.ManagedThreadId);
                     cti.Tell("call 8103 8101");
-                    Func<string, string> state = room => ((List<TablePanel>)Get(console, "_TablePanels")).Find(t => t.ExtensionNum == room)
-                        .Pan.Controls.OfType<Label>().First(l => l.Location == new System.Drawing.Point(8, 62)).Text;
+                    Func<string, string> state = room => mark(room).Text;
                     Assert.True(Pump(() => state("8101") == "通话中" && state("8103") == "通话中"), "the rooms were not marked");
                     cti.Tell("end 8103");
                     Assert.True(Pump(() => state("8101") == "" && state("8103") == ""), "the marks stayed");
+                    // The polling thread marks the tiles through the UI thread.
+                    Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, writers.Distinct());
                 }, "TFJPBXBrand", "Avaya", "TFJPBXMode", "IP Office");
             }
         }

@@ -426,10 +426,10 @@ namespace HotelManagement
                     if (_Search.Trim().Length > 0)
                     {
                         // Single quotes are doubled before the keyword goes inside the LIKE
-                        // literals. The keyword still goes into the SQL text as typed. An empty or
-                        // blank search adds no filter, so all contacts load.
+                        // literals of the DataTable filter that LoadData_Contacts applies. An empty
+                        // or blank search adds no filter, so all contacts load.
                         string keyword = arr[1].Replace("'", "''");
-                        sb.AppendFormat(" and (ContactName like '%{0}%'", keyword);
+                        sb.AppendFormat("(ContactName like '%{0}%'", keyword);
                         sb.AppendFormat(" OR CompanyName like '%{0}%'", keyword);
                         sb.AppendFormat(" OR DepartmentName like '%{0}%'", keyword);
                         sb.AppendFormat(" OR JobTitle like '%{0}%'", keyword);

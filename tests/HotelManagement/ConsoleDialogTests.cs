@@ -282,7 +282,7 @@ namespace Tests.HotelManagement
                     foreach (string id in new[] { "M1", "C0" })
                     {
                         node.SetValue(null, id);
-                        new RoomDialogDriver().Run(() => RoomDialogDriver.PressKey(console, Keys.F, Keys.Control), On<FormCtrlF>(f => Press(f, "btnSearch")));
+                        new RoomDialogDriver().Run(() => RoomDialogDriver.PressKey(console, Keys.F, Keys.Control), On<FormCtrlF>(f => { RoomDialogDriver.Set(f, "txtSearch", "赵"); Press(f, "btnSearch"); }));
                     }
                 }
                 finally
@@ -290,7 +290,8 @@ namespace Tests.HotelManagement
                     node.SetValue(null, "-20");
                 }
                 DataGridView grid = (DataGridView)console.Controls.Find("dgvContacts", true)[0];
-                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["ContactName"].Value.ToString() == "赵六");
+                // The keyword 赵 keeps 赵六 and leaves out contacts without it.
+                Assert.Equal(new[] { "赵六" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContactName"].Value.ToString()));
             });
             RoomData.Sql("delete from d_ContactsList where ContactName='赵六'");
         }

@@ -238,6 +238,9 @@ namespace HotelManagement
                     return;
                 }
 
+                // The rooms saved so far: a room that fails ends the loop, and the rooms before it
+                // are still announced and the form marked saved below.
+                List<string> saved = new List<string>();
                 foreach (var info in list)
                 {
                     #region 检查鼎信通达叫醒需要写入最后一次通达叫醒WakeRecord中的WakeResult还没处理，那么最后一次通达叫醒时间要跟保存的时间比对。
@@ -245,15 +248,14 @@ namespace HotelManagement
                     if (Brand == "鼎信通达")
                     {
                         // The newest WakeRecord for this room with an empty WakeResult blocks any
-                        // earlier new time. Returning here leaves rooms already handled in this
-                        // loop saved, with no message sent for them.
+                        // earlier new time.
                         List<WakeRecord> lwr = wakeRecordManager.GetModels(string.Format("WakeResult='' and ExtensionNum='{0}' order by WakeRecordID desc", info.ExtensionNum.Replace("'", "''")));
                         if (lwr.Count > 0)
                         {
                             if (lwr[0].WakeDate > dttime1)
                             {
                                 MessageClass.ShowMessages("保存失败，设置叫醒时间不能早于上一个叫醒时间");
-                                return;
+                                break;
                             }
                         }
                     }
@@ -283,7 +285,7 @@ namespace HotelManagement
                     {
                         LogWriter.Log.Error(mode.ExtensionNum + "：保存到数据失败；WakeDate:" + remand + "；WakeNum:" + cfcs.ToString());
                         MessageClass.ShowMessages("保存失败");
-                        return;
+                        break;
                     }
                     LogWriter.Log.Error(mode.ExtensionNum + "：保存到数据成功；WakeDate:" + remand + "；WakeNum:" + cfcs.ToString());
 
@@ -307,7 +309,7 @@ namespace HotelManagement
                         if (j != 0)
                         {
                             MessageClass.ShowMessages("保存失败");
-                            return;
+                            break;
                         }
                     }
                     else
@@ -338,7 +340,7 @@ namespace HotelManagement
                     if (num != 0)
                     {
                         MessageClass.ShowMessages("保存失败");
-                        return;
+                        break;
                     }
                     //发送消息
                     if (Brand == "朗视" && WakeType == "P")
@@ -359,12 +361,22 @@ namespace HotelManagement
                             }
                         }
                     }
+                    saved.Add(info.ExtensionNum);
                 }
+                if (saved.Count == 0)
+                {
+                    return;
+                }
+                // After a failed room only the rooms saved before it are announced.
+                string rooms = saved.Count == list.Count ? txtFJHM.Text : string.Join(",", saved);
 
                 // Set before the reset below so that closing the form later after "save and add"
                 // still reports OK.
                 isSave = 1;
-                MessageClass.ShowMessages("保存成功");
+                if (saved.Count == list.Count)
+                {
+                    MessageClass.ShowMessages("保存成功");
+                }
                 //发送消息
                 if (Brand == "朗视" && WakeType == "P")
                 {
@@ -372,16 +384,22 @@ namespace HotelManagement
                     {
                         // 朗视 mode P gets a single message for all rooms, commas turned to |,
                         // without the old time: "101,102" sends &&Wake&&101|102,<new time>.
-                        this.SendEvent(string.Format("&&Wake&&{0},{1}", txtFJHM.Text.Replace(",", "|"), remand));
+                        this.SendEvent(string.Format("&&Wake&&{0},{1}", rooms.Replace(",", "|"), remand));
                     }
                 }
                 else if (Lang == "false")
                 {
                     if (this.SendEvent != null)
                     {
-                        // The raw textbox text is sent here, not the quote-doubled list.
-                        this.SendEvent(string.Format("&&Wake&&{0},{1},{2}", txtFJHM.Text.Replace(",", "|"), DeleteTime, remand));
+                        // The rooms as typed are sent here (after a failed room, those saved before
+                        // it), not the quote-doubled list.
+                        this.SendEvent(string.Format("&&Wake&&{0},{1},{2}", rooms.Replace(",", "|"), DeleteTime, remand));
                     }
+                }
+                if (saved.Count < list.Count)
+                {
+                    // The form stays open on the failure, with the rooms as typed.
+                    return;
                 }
                 if (saves == "add")
                 {

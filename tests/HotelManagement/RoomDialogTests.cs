@@ -268,6 +268,55 @@ namespace Tests.HotelManagement
         }
 
         [Fact]
+        public void OpenWakeRefusedForALaterRoomStillTellsTheMiddlewareOfTheRoomsSavedBeforeIt()
+        {
+            RoomData.Reset();
+            DateTime wake = DateTime.Today.AddDays(1).AddHours(8);
+            // With 鼎信通达 a room's pending wake-up at a later time refuses the new one: T703 has one at 9:00.
+            RoomData.Sql("insert into d_WakeRecord (ExtensionNum, WakeDate, WakeResult) values ('T703', ?Wake, '')", new MySqlParameter("?Wake", wake.AddHours(1)));
+            AppConfigManager settings = new AppConfigManager();
+            string brand = settings.GetModel("TFJPBXBrand");
+            string error;
+            settings.Update(new AppConfig { ItemKey = "TFJPBXBrand", ItemValue = "鼎信通达" }, out error);
+            try
+            {
+                using (MiddlewareProcess middleware = new MiddlewareProcess())
+                {
+                    AtHotelDesk(middleware, desk =>
+                    {
+                        RoomDialogDriver ui = new RoomDialogDriver();
+                        DialogResult result = DialogResult.None;
+                        Open(desk, "btnOpenWake_Click", "T702,T703", ui, On<FormMainOpenWake>(f =>
+                        {
+                            ((DateTimePicker)f.Controls.Find("dtpWakeDate", true)[0]).Value = wake;
+                            ((DateTimePicker)f.Controls.Find("dtpWakeTime", true)[0]).Value = wake;
+                            RoomDialogDriver.Click(f, "tsbSave");
+                        }), () =>
+                        {
+                            if (ui.Messages.Count == 0)
+                            {
+                                return false;
+                            }
+                            FormMainOpenWake dialog = RoomDialogDriver.Find<FormMainOpenWake>();
+                            dialog.Close();
+                            result = dialog.DialogResult;
+                            return true;
+                        });
+                        Assert.Equal(new[] { "保存失败，设置叫醒时间不能早于上一个叫醒时间" }, ui.Messages);
+                        Assert.Equal(DialogResult.OK, result);
+                    });
+                    Assert.True(middleware.WaitFor("received &&Wake&&T702,," + wake.ToString("yyyy-MM-dd HH:mm:ss")));
+                }
+            }
+            finally
+            {
+                settings.Update(new AppConfig { ItemKey = "TFJPBXBrand", ItemValue = brand }, out error);
+            }
+            Assert.Equal(wake, RoomData.Get("T702").WakeDate);
+            Assert.Null(RoomData.Get("T703").WakeDate);
+        }
+
+        [Fact]
         public void CloseWakeClearsTheWakeTimeAndSendsTheOldOne()
         {
             RoomData.Reset();

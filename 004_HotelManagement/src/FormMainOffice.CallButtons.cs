@@ -646,8 +646,7 @@ namespace HotelManagement
             {
                 if (tvDepartment.InvokeRequired)
                 {
-                    // Only the tree update is marshalled to the UI thread. SelectDGV below still
-                    // runs on this worker.
+                    // The tree update, like SelectDGV below, is marshalled to the UI thread.
                     this.tvDepartment.Invoke(new Action<string, string>(SetTreeView_M), confId, "add");
                 }
                 else
@@ -661,7 +660,7 @@ namespace HotelManagement
             }
             listExt.Clear();
 
-            SelectDGV();
+            this.Invoke(new Action(SelectDGV));
         }
 
 
@@ -713,7 +712,7 @@ namespace HotelManagement
                 }
                 listExt.Clear();
 
-                SelectDGV();
+                this.Invoke(new Action(SelectDGV));
             }
         }
 
